@@ -1,0 +1,172 @@
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using BraroRix.DataAccess;
+using BraroRix.Library;
+using BraroRix.Model;
+using System;
+using System.Data;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+
+namespace BraroRix
+{
+    public partial class FrmBankaPosTahsilati : Form
+    {
+        int _ogrenciID;
+        EnumOgrenci _EnumOgrenci;
+        EnumOdemeTur _EnumOdemeTur;
+        public FrmBankaPosTahsilati(int ogrenciID, float total, EnumOgrenci enumOgrenci, EnumOdemeTur enumOdemeTur, DateTime transactionDate)
+        {
+            InitializeComponent();
+            lblTotal.Text = txtTakenTotal.Text = total.ToString();
+            _EnumOgrenci = enumOgrenci;
+            _EnumOdemeTur = enumOdemeTur;
+            _ogrenciID = ogrenciID;
+            SetForm();
+            FillLookUpEdits();
+            GetDataInformations();
+            dateTransactionDate.EditValue = transactionDate;
+        }
+
+        private void SetForm()
+        {
+            MyControls.SetGridView(this.gridViewPosAccounts);
+            MyControls.SetGridView(this.gridViewBankPosInstallments);
+        }
+
+        void FillLookUpEdits()
+        {
+            LookUpEdits.FillLookUpOgrenci(lookUpCustomer);
+            lookUpCustomer.EditValue = _ogrenciID;
+            lblCustomerOrStudent.Text = "Öğrenci";
+        }		
+
+        /// <summary>
+        /// Only rows with SilindiMi=0 are listed. CopyToDataTable throws when no rows match, and
+        /// the catch then leaves the grid without a data source.
+        /// </summary>
+        void GetDataInformations()
+        {
+            try
+            {
+                gridControlPosAccounts.DataSource = Get.GetDataBankaPosHesabi().Select("SilindiMi=0").CopyToDataTable();
+            }
+            catch (Exception){}
+        }
+
+        /// <summary>
+        /// Commission is rate percent of the entered amount. Included: the card is charged the
+        /// amount and the account gets amount minus commission (1000 at 2% gives 20, 980 to the
+        /// account, 1000 on the card). Excluded: the account gets the amount and the card is
+        /// charged 1020.
+        /// </summary>
+        private void CalculateTotals()
+        {
+            if (txtTakenTotal.Text.Trim() == "" || gridViewPosAccounts.GetFocusedDataRow() == null)
+            {
+                ClearTotals();
+            }
+            else
+            {
+                // Index 0 is the "Dahil" (included) item of the radio group.
+                bool ıncludeCommission = radioGroupCommissionKind.SelectedIndex ==0;
+                float takenTotal = Utility.ToSingle(txtTakenTotal.Text);
+                float posCommission = Utility.ToSingle(gridViewBankPosInstallments.GetFocusedRowCellValue(this.colPosMonthlyRate));
+                this.lblBankCommission.Text = "% " + posCommission.ToString();
+                float total = 0;
+                float bankCommission = 0;
+                // Here total is the commission itself, and bankCommission ends up holding the
+                // amount shown as credited to the account.
+                total = takenTotal * posCommission / 100;
+                if (ıncludeCommission)
+                    bankCommission = takenTotal - total;
+                else
+                {
+                    bankCommission = takenTotal;
+                    takenTotal = bankCommission + total;//commission is including taken total
+                }
+                // btnSave_Click reads these values back by splitting the label text on a space, so
+                // the number must stay first and be followed by " ₺".
+                this.lblBankCommissionTotal.Text = Utility.ToFormatMoney(total) + " ₺";
+                this.lblCardTotal.Text = Utility.ToFormatMoney(takenTotal) + " ₺";
+                this.lblAccountTotal.Text = Utility.ToFormatMoney(bankCommission) + " ₺";
+            }
+        }
+
+        private void ClearTotals()
+        {
+            this.lblTotal.Text = this.lblBankCommission.Text = this.lblBankCommissionTotal.Text = this.lblCardTotal.Text = this.lblAccountTotal.Text = "";
+        }
+
+        private void gridViewPosAccounts_RowClick(object sender, DevExpress.XtraGrid.Views.Grid.RowClickEventArgs e)
+        {
+            if (gridViewPosAccounts.GetFocusedRow() == null) return;
+            DataTable dt = gridControlPosAccounts.DataSource as DataTable;
+            if (dt == null) return;
+            int posID = Utility.ToInt32(gridViewPosAccounts.GetFocusedRowCellValue(colPosID));
+            // The installment list comes from the model list matched by PosID, not from the grid's
+            // DataTable.
+            Model.BankaPosHesap product = Get.GetListBankaPosHesabi().FirstOrDefault(u => u.PosID == posID);
+            if (product == null) return;
+            gridControlBankPosInstallments.DataSource = product.ListBankaPosTaksit;
+        }
+
+        /// <summary>
+        /// Totals are recalculated only on an installment row click or a commission kind change,
+        /// since the rate comes from the focused installment row.
+        /// </summary>
+        private void gridViewBankPosInstallments_RowClick(object sender, DevExpress.XtraGrid.Views.Grid.RowClickEventArgs e)
+        {
+            CalculateTotals();
+        }
+
+        private void radioGroupCommissionKind_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            CalculateTotals();
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            // All checks run before returning so that every error shows at once.
+            bool isError = false;
+            if (Utility.ToSingle(txtTakenTotal.Text) < 1)
+            {
+                txtTakenTotal.ErrorText = "Ücret Girin!";
+                isError = true;
+            }
+            // Mail order payments need the card details typed into the description.
+            if (_EnumOdemeTur == EnumOdemeTur.MailOrder && Utility.GetNullOrValue(txtDescription.Text) == "")
+            {
+                txtDescription.ErrorText = "Kart Bilgilerini Girin";
+                isError = true;
+            }
+
+			if (Utility.ToSingle(Regex.Split(lblBankCommissionTotal.Text, " ")[0]) < 0)
+            {
+                MyMessageBox.MyMboxWarning("Pos Seçin","");//Separator is " ", array[0] is commission value
+                isError = true;
+            }
+            if (isError) return;
+            DialogResult result = MyMessageBox.MyMboxConfirm();
+            if (!(result == DialogResult.Yes)) return;
+            BankaPosIslemleri BankaPosIslemleri = new BankaPosIslemleri()
+            {
+                Aciklama = txtDescription.Text,
+                IslemTar = Utility.ToDateTime(dateTransactionDate.EditValue),
+                Kesinti = Utility.ToSingle(Regex.Split(lblBankCommissionTotal.Text, " ")[0]),                
+                KullaniciID = Sessions.kullaniciID,
+                PosHesapID = Utility.ToInt32(gridViewPosAccounts.GetFocusedRowCellValue(colPosID)),
+                FirmaID=Sessions.firmaID,
+                TaksitSayisi=Utility.ToByte(gridViewBankPosInstallments.GetFocusedRowCellValue(colPosIntallmentNumber)),
+                ToplamTutar = Utility.ToSingle(Regex.Split(lblCardTotal.Text, " ")[0]),                
+            };
+            if (Set.SetBankaPosIslemleri(BankaPosIslemleri, _ogrenciID, _EnumOgrenci, _EnumOdemeTur))
+            {
+                MyMessageBox.MyMboxInformation("Tahsilat Yapıldı.","");                
+                DialogResult = DialogResult.OK;
+                Close();
+            }           
+        }
+    }
+}
