@@ -221,7 +221,7 @@ namespace BraroRix
                     {
                         personel.Aciklama = dataReader["Aciklama"].ToString();
                         personel.Adi = dataReader["Adi"].ToString();
-                        personel.Adres = GetListAdres(Utility.ToInt32(dataReader["PersonelID"]));
+                        personel.Adres = GetListAdres(Utility.ToInt32(dataReader["PersonelID"]), true);
                         personel.AnneAdi = dataReader["AnneAdi"].ToString();
                         personel.AylikUcret = Utility.ToSingle(dataReader["AylikUcret"]);
                         personel.BabaAdi = dataReader["BabaAdi"].ToString();
@@ -387,20 +387,20 @@ namespace BraroRix
                 }
             }
 
-            private static Adres GetListAdres(int ogrenciID)
+            private static Adres GetListAdres(int ogrenciID, bool isPersonel = false)
             {
                 string commandText = string.Empty;
 
                 using (DataManager.DbManager dbManager = new DataManager.DbManager(Sessions.ConnectionString))
                 {
-                    commandText = @"select * from tblIl
-                                 inner join tblAdres on tblIl.IlID = tblIl.IlID
-                                 inner join tblIlce on tblIl.IlID = tblIlce.IlceID Where OgrenciID=@ogrenciID";
+                    commandText = @"select * from tblAdres
+                                 left join tblIl on tblIl.IlID = tblAdres.IlID
+                                 left join tblIlce on tblIlce.IlceID = tblAdres.IlceID Where OgrenciID=@ogrenciID";
                     dbManager.DataCommand.Parameters.Add("@ogrenciID", SqlDbType.Int).Value = ogrenciID;
                     Adres ogrenciAdres = new Adres();
 
                     System.Data.SqlClient.SqlDataReader dataReader = dbManager.GetDataReader(commandText);
-                    if (dataReader.Read())
+                    if (!isPersonel && dataReader.Read())
                     {
                         ogrenciAdres.OgrenciID = ogrenciID;
                         ogrenciAdres.AdresID = Utility.ToInt32(dataReader["AdresID"]);
@@ -772,7 +772,7 @@ namespace BraroRix
                         personel.Aciklama = dataReader["Aciklama"].ToString();
                         personel.Adi = dataReader["Adi"].ToString();
                         if (isAddress)
-                            personel.Adres = GetListAdres(Utility.ToInt32(dataReader["PersonelID"]));
+                            personel.Adres = GetListAdres(Utility.ToInt32(dataReader["PersonelID"]), true);
                         personel.Telefon = dataReader["CepTel"].ToString();
                         personel.AnneAdi = dataReader["AnneAdi"].ToString();
                         personel.AylikUcret = Utility.ToSingle(dataReader["AylikUcret"]);
@@ -1049,6 +1049,7 @@ namespace BraroRix
                             dbManager.RunCommand(commandText);
                         }
                     }
+                    dbManager.DataCommand.Parameters.Clear();
                     return SetOgrenciOdaDetay(dbManager, tblOgrenci.OdaDetay, tblOgrenci.OgrenciID);
                 }
             }
@@ -1104,7 +1105,7 @@ namespace BraroRix
                 if (tblAdres.AdresID > 0)
                     commandText = @"Update tblAdres set OgrenciID=@OgrenciID,PersonelID=@PersonelID, IlID=@IlID, IlceID=@IlceID, Adres=@Adres, KullaniciID=@KullaniciID, FirmaID=@FirmaID where AdresID=@AdresID";
 
-                dbManager.DataCommand.Parameters.Add("@OgrenciID", SqlDbType.Int).Value = ogrenciID;
+                dbManager.DataCommand.Parameters.Add("@OgrenciID", SqlDbType.Int).Value = ogrenciID ?? (object)DBNull.Value;
                 dbManager.DataCommand.Parameters.Add("@PersonelID", SqlDbType.Int).Value = personelID ?? (object)DBNull.Value;
                 dbManager.DataCommand.Parameters.Add("@AdresID", SqlDbType.Int).Value = tblAdres.AdresID;
                 dbManager.DataCommand.Parameters.Add("@IlID", SqlDbType.Int).Value = tblAdres.IlID;
@@ -1547,7 +1548,6 @@ namespace BraroRix
 
                     dbManager.RunCommand(commandText);
 
-                    dbManager.DataCommand.Parameters.Add("taksitID", SqlDbType.Int).Value = installmentID;
                     commandText = "Update tblTaksit set Alacak=0, HesapIslemID=NULL, PosIslemID=NULL, CekIslemID=NULL, OdemeTurID=NULL, OdemeTar=NULL, OdemeSaat=NULL, FisNo=NULL, Aciklama=NULL where taksitID=@taksitID";
                     dbManager.RunCommand(commandText);
 
@@ -1846,9 +1846,6 @@ namespace BraroRix
                     Adres tblAdres = personel.Adres;
 
                     dbManager.BeginTransaction();
-
-                    SetAdres(dbManager, tblAdres, null, personel.PersonelID);
-                    dbManager.DataCommand.Parameters.Clear();
 
                     string commandText = @"Update tblPersonel set Adi=@Adi, Soyadi=@Soyadi, TCNo=@TCNo, CepTel=@CepTel, Eposta=@Eposta,GrupID=@GrupID, Ehliyetler=@Ehliyetler, SigortaNo=@SigortaNo, SicilNo=@SicilNo, EgitimDurumID=@EgitimDurumID, MedeniDurumID=@MedeniDurumID, CinsiyetID=@CinsiyetID, KanGrupID=@KanGrupID, DogumTar=@DogumTar, AnneAdi=@AnneAdi, BabaAdi=@BabaAdi, AylikUcret=@AylikUcret, IseBaslamaTar=@IseBaslamaTar, OdemeGunu=@OdemeGunu, Aciklama=@Aciklama, FirmaID=@FirmaID, KullaniciID=@KullaniciID
                                    where PersonelID=@PersonelID";

@@ -1,6 +1,6 @@
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using BraroRix.DataAccess;
+using static BraroRix.DataAccess;
 using BraroRix.Library;
 using BraroRix.Model;
 using System;

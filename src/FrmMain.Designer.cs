@@ -36,6 +36,8 @@ namespace BraroRix
             this.öĞRENCİİŞLEMLERİToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.btnOgrenciEkle = new System.Windows.Forms.ToolStripMenuItem();
             this.btnOgrenciListesi = new System.Windows.Forms.ToolStripMenuItem();
+            this.ödemesiGeçenlerToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.bugünÖdemesiGerekenlerToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.oDAİŞLEMLERİToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.katEkleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.odaEkleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -88,7 +90,9 @@ namespace BraroRix
             // 
             this.öĞRENCİİŞLEMLERİToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.btnOgrenciEkle,
-            this.btnOgrenciListesi});
+            this.btnOgrenciListesi,
+            this.ödemesiGeçenlerToolStripMenuItem,
+            this.bugünÖdemesiGerekenlerToolStripMenuItem});
             this.öĞRENCİİŞLEMLERİToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("öĞRENCİİŞLEMLERİToolStripMenuItem.Image")));
             this.öĞRENCİİŞLEMLERİToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.öĞRENCİİŞLEMLERİToolStripMenuItem.Name = "öĞRENCİİŞLEMLERİToolStripMenuItem";
@@ -108,6 +112,20 @@ namespace BraroRix
             this.btnOgrenciListesi.Size = new System.Drawing.Size(279, 26);
             this.btnOgrenciListesi.Text = "Öğrenci Listesi";
             this.btnOgrenciListesi.Click += new System.EventHandler(this.btnOgrenciListesi_Click);
+            // 
+            // ödemesiGeçenlerToolStripMenuItem
+            // 
+            this.ödemesiGeçenlerToolStripMenuItem.Name = "ödemesiGeçenlerToolStripMenuItem";
+            this.ödemesiGeçenlerToolStripMenuItem.Size = new System.Drawing.Size(279, 26);
+            this.ödemesiGeçenlerToolStripMenuItem.Text = "Ödemesi Geçenler";
+            this.ödemesiGeçenlerToolStripMenuItem.Click += new System.EventHandler(this.ödemesiGeçenlerToolStripMenuItem_Click);
+            // 
+            // bugünÖdemesiGerekenlerToolStripMenuItem
+            // 
+            this.bugünÖdemesiGerekenlerToolStripMenuItem.Name = "bugünÖdemesiGerekenlerToolStripMenuItem";
+            this.bugünÖdemesiGerekenlerToolStripMenuItem.Size = new System.Drawing.Size(279, 26);
+            this.bugünÖdemesiGerekenlerToolStripMenuItem.Text = "Bugün Ödemesi Gerekenler";
+            this.bugünÖdemesiGerekenlerToolStripMenuItem.Click += new System.EventHandler(this.bugünÖdemesiGerekenlerToolStripMenuItem_Click);
             // 
             // oDAİŞLEMLERİToolStripMenuItem
             // 
@@ -309,6 +327,8 @@ namespace BraroRix
         private System.Windows.Forms.ToolStripMenuItem öĞRENCİİŞLEMLERİToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem btnOgrenciEkle;
         private System.Windows.Forms.ToolStripMenuItem btnOgrenciListesi;
+        private System.Windows.Forms.ToolStripMenuItem ödemesiGeçenlerToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem bugünÖdemesiGerekenlerToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem oDAİŞLEMLERİToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem katEkleToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem odaEkleToolStripMenuItem;

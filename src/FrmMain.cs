@@ -52,6 +52,20 @@ namespace BraroRix
             wind.Show();
         }
 
+        private void ödemesiGeçenlerToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            FrmOdemesiGecenler wind = new FrmOdemesiGecenler(true);
+            wind.MdiParent = this;
+            wind.Show();
+        }
+
+        private void bugünÖdemesiGerekenlerToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            FrmOdemesiGecenler wind = new FrmOdemesiGecenler(false);
+            wind.MdiParent = this;
+            wind.Show();
+        }
+
         private void bankaHesapİşlemleriToolStripMenuItem_Click(object sender, EventArgs e)
         {
             FrmBankaHesabi wind = new FrmBankaHesabi();

@@ -76,24 +76,28 @@ namespace BraroRix {
             this.editFocusedRowToolStripMenuItem.Name = "editFocusedRowToolStripMenuItem";
             this.editFocusedRowToolStripMenuItem.Size = new System.Drawing.Size(252, 22);
             this.editFocusedRowToolStripMenuItem.Text = "Seçili Kaydı Güncelle /Tahsilat Yap";
+            this.editFocusedRowToolStripMenuItem.Click += new System.EventHandler(this.editFocusedRowToolStripMenuItem_Click);
             // 
             // reportToolStripMenuItem
             // 
             this.reportToolStripMenuItem.Name = "reportToolStripMenuItem";
             this.reportToolStripMenuItem.Size = new System.Drawing.Size(252, 22);
             this.reportToolStripMenuItem.Text = "Raporla";
+            this.reportToolStripMenuItem.Click += new System.EventHandler(this.reportToolStripMenuItem_Click);
             // 
             // refreshToolStripMenuItem
             // 
             this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
             this.refreshToolStripMenuItem.Size = new System.Drawing.Size(252, 22);
             this.refreshToolStripMenuItem.Text = "Yenile";
+            this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
             // 
             // exportExcelToolStripMenuItem
             // 
             this.exportExcelToolStripMenuItem.Name = "exportExcelToolStripMenuItem";
             this.exportExcelToolStripMenuItem.Size = new System.Drawing.Size(252, 22);
             this.exportExcelToolStripMenuItem.Text = "Excel\'e Aktar";
+            this.exportExcelToolStripMenuItem.Click += new System.EventHandler(this.exportExcelToolStripMenuItem_Click);
             // 
             // gridViewPaymentHistory
             // 

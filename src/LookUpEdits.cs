@@ -1,5 +1,5 @@
-using BraroRix.DataAccess;
-using Model;
+using static BraroRix.DataAccess;
+using BraroRix.Model;
 using System.Collections.Generic;
 using System.Linq;
 

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Model;
+using BraroRix.Model;
 
 namespace BraroRix
 {

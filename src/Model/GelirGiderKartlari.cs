@@ -1,0 +1,9 @@
+namespace BraroRix.Model
+{
+    public class GelirGiderKartlari : FirmaKullanici
+    {
+        public int GelirGiderKartID { get; set; }
+        public string KartAdi { get; set; }
+        public int KartTurID { get; set; }
+    }
+}

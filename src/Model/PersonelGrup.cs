@@ -1,0 +1,8 @@
+namespace BraroRix.Model
+{
+    public class PersonelGrup
+    {
+        public int GrupID { get; set; }
+        public string Adi { get; set; }
+    }
+}

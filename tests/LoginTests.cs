@@ -1,0 +1,25 @@
+using Xunit;
+
+namespace BraroRix.Tests
+{
+    [Collection("Db")]
+    public class LoginTests
+    {
+        [Fact]
+        public void SeededUserLogsInAndSessionHoldsItsFirm()
+        {
+            Assert.True(Program.Login(DbFixture.User, DbFixture.Password));
+            Assert.True(Sessions.kullaniciID > 0);
+            Assert.True(Sessions.firmaID > 0);
+            Assert.False(string.IsNullOrEmpty(Sessions.firmaAdi));
+            Assert.Equal(Sessions.firmaID, Sessions.kullaniciGiris.FirmaID);
+        }
+
+        [Fact]
+        public void WrongPasswordGivesNoUser()
+        {
+            Assert.Equal(0, DataAccess.Get.KullaniciGirisi(DbFixture.User, "yanlis"));
+            Assert.False(Program.Login(DbFixture.User, "yanlis"));
+        }
+    }
+}

@@ -1,0 +1,272 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using BraroRix.Model;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+namespace BraroRix.Tests
+{
+    [Collection("Db")]
+    public class StudentTests
+    {
+        static int count;
+        static readonly DateTime Today = DateTime.Today;
+
+        // A new block, floor and room with the given price and capacity; gives the block and room IDs.
+        static (int blokID, int odaID) NewRoom(double fiyat, int kapasite = 5)
+        {
+            string name = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Assert.True(DataAccess.Set.SetBlok(new Blok { BlokAdi = name }));
+            int blokID = (int)DataAccess.Get.GetListBlok().Select("BlokAdi='" + name + "'")[0]["BlokID"];
+            Assert.True(DataAccess.Set.SetKat(new Kat { BlokID = blokID, KatAdi = name }));
+            int katID = (int)DataAccess.Get.GetListKat().Select("KatAdi='" + name + "'")[0]["KatID"];
+            Assert.True(DataAccess.Set.SetOda(new Oda { OdaAdi = name, Fiyat = fiyat, Kapasite = kapasite, KatID = katID }));
+            return (blokID, (int)DataAccess.Get.GetListOda(blokID, false).Rows[0]["OdaID"]);
+        }
+
+        static void Fill(FrmOgrenciEkle f, string name, int blokID, int odaID, DateTime giris, DateTime cikis)
+        {
+            Ui.Field<TextEdit>(f, "txtName").Text = name;
+            Ui.Field<LookUpEdit>(f, "lookUpBlock").EditValue = blokID;
+            Ui.Field<LookUpEdit>(f, "lookUpRoom").EditValue = odaID;
+            Ui.Field<DateEdit>(f, "dateEntry").EditValue = giris;
+            Ui.Field<DateEdit>(f, "dateExit").EditValue = cikis;
+        }
+
+        // Adds a student through FrmOgrenciEkle as the save button does (without its closing message box).
+        static FrmOgrenciEkle AddStudent(out int ogrenciID, double fiyat = 1000, int kapasite = 5, int months = 3, int fromMonth = 0)
+        {
+            var (blokID, odaID) = NewRoom(fiyat, kapasite);
+            var f = new FrmOgrenciEkle(0);
+            Fill(f, "Öğrenci" + ++count, blokID, odaID, Today.AddMonths(fromMonth), Today.AddMonths(fromMonth + months));
+            Ui.Field<LookUpEdit>(f, "lookUpIl").EditValue = 2;
+            Ui.Field<LookUpEdit>(f, "lookUpIlce").EditValue = 4;
+            Ui.Field<TextEdit>(f, "txtAddress").Text = "Adres " + count;
+            Assert.True((bool)Ui.Call(f, "SaveOgrenci"));
+            ogrenciID = Ui.Field<int>(f, "_ogrenciID");
+            Assert.True(ogrenciID > 0);
+            return f;
+        }
+
+        static DataRow[] Taksitler(int ogrenciID) => DataAccess.Get.GetDataOgrenciTaksit(ogrenciID).Select("", "VadeTar");
+
+        static object Scalar(string sql)
+        {
+            using (var db = new DataManager.DbManager(Sessions.ConnectionString)) return db.GetExecuteScalar(sql);
+        }
+
+        // A new bank account, chosen on the form (its list is filled when the form opens, so it is filled again here).
+        static void SetBankAccount(FrmOgrenciEkle f, int id)
+        {
+            Assert.True(DataAccess.Set.SetBankaHesap(new BankaHesap { BankaID = 1, Adi = "Hesap" + id, FirmaID = Sessions.firmaID, KullaniciID = Sessions.kullaniciID }));
+            var lookUp = LookUpEdits.FillLookUpBankaHeaplari(Ui.Field<LookUpEdit>(f, "lookUpBankAccount"));
+            lookUp.EditValue = DataAccess.Get.GetListBankaHesaplari().Single(b => b.Adi == "Hesap" + id).BankaHesapID;
+        }
+
+        static bool Collect(FrmOgrenciEkle f, EnumOdemeTur tur, float tutar)
+        {
+            Ui.Field<TextEdit>(f, "txtAmount").Text = tutar.ToString();
+            Ui.Field<LookUpEdit>(f, "lookUpPaymentType").EditValue = (int)tur;
+            return (bool)Ui.Call(f, "Collect", (int)tur);
+        }
+
+        [Fact]
+        public void AddStudentWithRoomCreatesMonthlyInstallmentsAtRoomPrice()
+        {
+            var f = AddStudent(out int id, 1250, kapasite: 1, months: 4);
+            DataRow[] rows = Taksitler(id);
+            Assert.Equal(4, rows.Length);
+            for (int i = 0; i < 4; i++)
+            {
+                Assert.Equal(i + 1, Convert.ToInt32(rows[i]["TaksitNo"]));
+                Assert.Equal(1250, Convert.ToDouble(rows[i]["Borc"]));
+                Assert.Equal(Today.AddMonths(i), Convert.ToDateTime(rows[i]["VadeTar"]));
+            }
+            Assert.Equal(4, Sessions.listTaksit.Count);
+            Assert.Equal(4, ((DataTable)Ui.Field<GridControl>(f, "gridControlInstallments").DataSource).Rows.Count);
+            Ogrenci o = DataAccess.Get.GetOgrenci(id);
+            Assert.Equal(Today.AddMonths(4), o.OdaDetay.CikisTarihi);
+            // The room held one and is now full.
+            Assert.True(Convert.ToBoolean(DataAccess.Get.GetListOda(o.OdaDetay.BlokID, false).Rows[0]["DoluMu"]));
+            Assert.True(Ui.Field<Control>(f, "panelControlCollection").Enabled);
+        }
+
+        [Fact]
+        public void EditStudentFillsTheFormAndUpdatesWithoutNewInstallments()
+        {
+            AddStudent(out int id);
+            Ogrenci before = DataAccess.Get.GetOgrenci(id);
+            var f = new FrmOgrenciEkle(id);
+            Assert.Equal(before.Adi, Ui.Field<TextEdit>(f, "txtName").Text);
+            Assert.Equal(before.Adres.Adres1, Ui.Field<MemoEdit>(f, "txtAddress").Text);
+            Assert.Equal(2, Ui.Field<LookUpEdit>(f, "lookUpIl").EditValue);
+            Assert.Equal(4, Ui.Field<LookUpEdit>(f, "lookUpIlce").EditValue);
+            Assert.Equal(before.OdaDetay.OdaID, Ui.Field<LookUpEdit>(f, "lookUpRoom").EditValue);
+            Assert.Equal(before.OdaDetay.CikisTarihi, Ui.Field<DateEdit>(f, "dateExit").EditValue);
+            Ui.Field<TextEdit>(f, "txtSurname").Text = "Yeni Soyad";
+            Ui.Field<TextEdit>(f, "txtDeposit").Text = "300";
+            Assert.True((bool)Ui.Call(f, "SaveOgrenci"));
+            Ogrenci after = DataAccess.Get.GetOgrenci(id);
+            Assert.Equal("Yeni Soyad", after.Soyadi);
+            Assert.Equal(300, Sessions.Depozit);
+            Assert.Equal(before.Adres.AdresID, after.Adres.AdresID);
+            Assert.Equal(before.OdaDetay.OdaDetayID, after.OdaDetay.OdaDetayID);
+            Assert.Equal(3, Taksitler(id).Length);
+            Assert.Single(DataAccess.Get.GetDataOgrenci().Select("OgrenciID=" + id));
+        }
+
+        [Fact]
+        public void CollectInCashByTransferAndByPos()
+        {
+            var f = AddStudent(out int id);
+            Assert.True(Collect(f, EnumOdemeTur.Nakit, 1000));
+            SetBankAccount(f, id);
+            Assert.True(Collect(f, EnumOdemeTur.Havale, 1000));
+            Assert.True(DataAccess.Set.SetBankaPosIslemleri(new BankaPosIslemleri { PosHesapID = 1, TaksitSayisi = 1, Aciklama = "", IslemTar = Today, ToplamTutar = 1000, Kesinti = 20, FirmaID = Sessions.firmaID, KullaniciID = Sessions.kullaniciID }, id, EnumOgrenci.Ogrenci, EnumOdemeTur.KrediKarti));
+            DataRow[] rows = Taksitler(id);
+            Assert.Equal(new[] { "Nakit", "Havale/EFT", "Kredi Kartı" }, rows.Select(r => r["OdemeTur"].ToString()));
+            Assert.Equal(new[] { 1000.0, 1000, 980 }, rows.Select(r => Convert.ToDouble(r["Alacak"])));
+            Assert.All(rows, r => Assert.Equal(Today, Convert.ToDateTime(r["OdemeTar"])));
+            Assert.False(rows[2]["PosIslemID"] is DBNull);
+            Assert.Equal(2980, Convert.ToDouble(DataAccess.Get.GetDataOgrenci().Select("OgrenciID=" + id)[0]["bakiye"]));
+        }
+
+        [Fact]
+        public void CashAboveTheFocusedInstallmentPaysTheNextOneWithTheRest()
+        {
+            var f = AddStudent(out int id);
+            Assert.True(Collect(f, EnumOdemeTur.Nakit, 1500));
+            DataRow[] rows = Taksitler(id);
+            Assert.Equal(new[] { 1000.0, 500, 0 }, rows.Select(r => Utility.ToDouble(r["Alacak"])));
+        }
+
+        [Fact]
+        public void CancelCollectionMakesTheInstallmentUnpaidAndRecordsIt()
+        {
+            var f = AddStudent(out int id);
+            Collect(f, EnumOdemeTur.Nakit, 1000);
+            int taksitID = Convert.ToInt32(Taksitler(id)[0]["TaksitID"]);
+            Assert.True(DataAccess.Set.SetIptalTaksit(taksitID));
+            DataRow row = Taksitler(id)[0];
+            Assert.Equal(0, Convert.ToDouble(row["Alacak"]));
+            Assert.True(row["OdemeTar"] is DBNull);
+            Assert.Equal(1000, Convert.ToDouble(Scalar("select Alacak from tblIptalTahsilat where TaksitID=" + taksitID)));
+        }
+
+        [Fact]
+        public void CancelOfATransferAlsoRemovesTheBankTransaction()
+        {
+            var f = AddStudent(out int id);
+            SetBankAccount(f, id);
+            Assert.True(Collect(f, EnumOdemeTur.Havale, 1000));
+            int taksitID = Convert.ToInt32(Taksitler(id)[0]["TaksitID"]);
+            object hesapIslemID = Scalar("select HesapIslemID from tblTaksit where TaksitID=" + taksitID);
+            Assert.Equal(1, Convert.ToInt32(Scalar("select count(*) from tblBankaHesapIslemleri where HesapIslemID=" + hesapIslemID)));
+            Assert.True(DataAccess.Set.SetIptalTaksit(taksitID));
+            Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from tblBankaHesapIslemleri where HesapIslemID=" + hesapIslemID)));
+        }
+
+        [Fact]
+        public void CancelOnAnUnpaidInstallmentDoesNothing()
+        {
+            var f = AddStudent(out int id);
+            Ui.Call(f, "cancelCollectionToolStripMenuItem_Click");
+            Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from tblIptalTahsilat where TaksitID=" + Taksitler(id)[0]["TaksitID"])));
+        }
+
+        [Fact]
+        public void DeleteInstallmentLeavesTheList()
+        {
+            AddStudent(out int id);
+            int taksitID = Convert.ToInt32(Taksitler(id)[1]["TaksitID"]);
+            Assert.True(DataAccess.Delete.DeleteTaksit(taksitID, true));
+            Assert.Equal(new[] { 1, 3 }, Taksitler(id).Select(r => Convert.ToInt32(r["TaksitNo"])));
+        }
+
+        [Fact]
+        public void StudentListShowsTotalsAndLosesADeletedStudent()
+        {
+            var f = AddStudent(out int id);
+            Collect(f, EnumOdemeTur.Nakit, 400);
+            var list = new FrmOgrenciListesi();
+            DataRow row = ((DataTable)Ui.Field<GridControl>(list, "gridControl1").DataSource).Select("OgrenciID=" + id).Single();
+            Assert.Equal(3000, Convert.ToDouble(row["ToplamBorc"]));
+            Assert.Equal(400, Convert.ToDouble(row["bakiye"]));
+            Assert.Equal(Today, Convert.ToDateTime(row["GirisTarihi"]));
+            Assert.True(DataAccess.Delete.DeleteOgrenci(id));
+            Ui.Call(list, "refreshToolStripMenuItem_Click");
+            Assert.Empty(((DataTable)Ui.Field<GridControl>(list, "gridControl1").DataSource).Select("OgrenciID=" + id));
+            Assert.Empty(Taksitler(id));
+        }
+
+        [Fact]
+        public void OverdueAndDueTodayListsOpenFromTheMenu()
+        {
+            AddStudent(out int id, months: 3, fromMonth: -2);
+            var main = new FrmMain();
+            Ui.Call(main, "ödemesiGeçenlerToolStripMenuItem_Click");
+            Ui.Call(main, "bugünÖdemesiGerekenlerToolStripMenuItem_Click");
+            var lists = main.MdiChildren.OfType<FrmOdemesiGecenler>().ToArray();
+            Assert.Equal(2, lists.Length);
+            DataTable Rows(Form frm) => (DataTable)Ui.Field<GridControl>(frm, "gridControlPaymentHistory").DataSource;
+            Assert.Equal(new[] { Today.AddMonths(-2), Today.AddMonths(-1) }, Rows(lists[0]).Select("OgrenciID=" + id).Select(r => Convert.ToDateTime(r["VadeTar"])));
+            Assert.Equal(new[] { Today }, Rows(lists[1]).Select("OgrenciID=" + id).Select(r => Convert.ToDateTime(r["VadeTar"])));
+            // Paid installments leave the list after "Yenile"; "Güncelle" opens the focused student.
+            DataAccess.Set.SetTaksit(0, id, 1000, Today, EnumOdemeTur.Nakit, "", "");
+            DataAccess.Set.SetTaksit(0, id, 1000, Today, EnumOdemeTur.Nakit, "", "");
+            Ui.Call(lists[0], "refreshToolStripMenuItem_Click");
+            Assert.Empty(Rows(lists[0]).Select("OgrenciID=" + id));
+            Ui.Field<GridView>(lists[1], "gridViewPaymentHistory").FocusedRowHandle = Rows(lists[1]).Rows.IndexOf(Rows(lists[1]).Select("OgrenciID=" + id)[0]);
+            Ui.Call(lists[1], "editFocusedRowToolStripMenuItem_Click");
+            Assert.Contains(main.MdiChildren.OfType<FrmOgrenciEkle>(), e => Ui.Field<int>(e, "_ogrenciID") == id);
+            main.Dispose();
+        }
+
+        [Fact]
+        public void CollectionsListShowsTheDaysCollectionsWithTheirSum()
+        {
+            var f = AddStudent(out int id);
+            Collect(f, EnumOdemeTur.Nakit, 700);
+            var list = new FrmTahsilatListesi();
+            DataTable Rows() => (DataTable)Ui.Field<GridControl>(list, "gridControlCollections").DataSource;
+            string ad = DataAccess.Get.GetOgrenci(id).Adi;
+            DataRow[] Mine() => Rows().Rows.Cast<DataRow>().Where(r => r["Ogrenci"].ToString().Trim() == ad).ToArray();
+            Assert.Equal(700, Convert.ToDouble(Mine().Single()["Alacak"]));
+            Ui.Field<LookUpEdit>(list, "lookUpUser").EditValue = Sessions.kullaniciID;
+            Ui.Call(list, "btnList_Click");
+            Assert.Single(Mine());
+            Ui.Field<DateEdit>(list, "dateStart").EditValue = Today.AddDays(1);
+            Ui.Field<DateEdit>(list, "dateFinish").EditValue = Today.AddDays(5);
+            Ui.Call(list, "btnList_Click");
+            Assert.Empty(Mine());
+        }
+
+        [Fact]
+        public void EmptyNameOrNoRoomSavesNothing()
+        {
+            int before = DataAccess.Get.GetListOgrenci(false).Count;
+            var f = new FrmOgrenciEkle(0);
+            Ui.Field<DateEdit>(f, "dateExit").EditValue = Today.AddMonths(2);
+            Assert.False((bool)Ui.Call(f, "SaveOgrenci"));
+            Assert.NotEmpty(Ui.Field<TextEdit>(f, "txtName").ErrorText);
+            Assert.NotEmpty(Ui.Field<LookUpEdit>(f, "lookUpRoom").ErrorText);
+            Assert.Equal(before, DataAccess.Get.GetListOgrenci(false).Count);
+            Assert.False(Ui.Field<Control>(f, "panelControlCollection").Enabled);
+        }
+
+        [Fact]
+        public void CollectWithoutAmountOrBankAccountSavesNothing()
+        {
+            var f = AddStudent(out int id);
+            Assert.False(Collect(f, EnumOdemeTur.Nakit, 0));
+            Assert.NotEmpty(Ui.Field<TextEdit>(f, "txtAmount").ErrorText);
+            Assert.False(Collect(f, EnumOdemeTur.Havale, 500));
+            Assert.NotEmpty(Ui.Field<LookUpEdit>(f, "lookUpBankAccount").ErrorText);
+            Assert.All(Taksitler(id), r => Assert.True(r["OdemeTar"] is DBNull));
+        }
+    }
+}
