@@ -334,7 +334,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         void Fit()
         {
             Dgv.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
-            foreach (DataGridViewColumn dc in Dgv.Columns) dc.Width = Math.Min(dc.Width, 300);
+            foreach (DataGridViewColumn dc in Dgv.Columns)
+            {
+                dc.Width = Math.Min(dc.Width, 300);
+                if (dc.Tag is GridColumn c && c.Summary.Count > 0) dc.Width = Math.Max(dc.Width, TextRenderer.MeasureText(SummaryText(c), Dgv.Font).Width + 6);
+            }
         }
 
         public void BestFitColumns()
