@@ -13,6 +13,8 @@ namespace BraroRix.Tests
             Assert.True(Sessions.firmaID > 0);
             Assert.False(string.IsNullOrEmpty(Sessions.firmaAdi));
             Assert.Equal(Sessions.firmaID, Sessions.kullaniciGiris.FirmaID);
+            using (FrmMain main = new FrmMain())
+                Assert.IsType<FrmTahsilatListesi>(Assert.Single(main.MdiChildren));
         }
 
         [Fact]
