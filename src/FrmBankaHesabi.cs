@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using BraroRix.Model;
@@ -19,8 +18,7 @@ namespace BraroRix {
 
         // Deleted accounts stay in the table with SilindiMi set, so only the others are listed.
         void GetDataInformations() {
-            DataRow[] rows = DataAccess.Get.GetDataBankaHesap().Select("SilindiMi=0");
-            gridControlBankAccounts.DataSource = rows.Length > 0 ? rows.CopyToDataTable() : null;
+            gridControlBankAccounts.DataSource = Utility.SelectRows(DataAccess.Get.GetDataBankaHesap(), "SilindiMi=0");
         }
 
         void ClearFields() {

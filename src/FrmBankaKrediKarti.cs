@@ -19,8 +19,7 @@ namespace BraroRix {
 
         // Deleted cards stay in the table with SilindiMi set, so only the others are listed.
         void GetDataInformations() {
-            DataRow[] rows = ((DataTable)DataAccess.Get.GetDataBankaKrediKarti()).Select("SilindiMi=0");
-            gridControlCreditCards.DataSource = rows.Length > 0 ? rows.CopyToDataTable() : null;
+            gridControlCreditCards.DataSource = Utility.SelectRows((DataTable)DataAccess.Get.GetDataBankaKrediKarti(), "SilindiMi=0");
         }
 
         void ClearFields() {

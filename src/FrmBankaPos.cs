@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using BraroRix.Model;
@@ -22,8 +21,7 @@ namespace BraroRix {
 
         // Deleted POS accounts stay in the table with SilindiMi set, so only the others are listed.
         void GetDataInformations() {
-            DataRow[] rows = DataAccess.Get.GetDataBankaPosHesabi().Select("SilindiMi=0");
-            gridControlPosAccounts.DataSource = rows.Length > 0 ? rows.CopyToDataTable() : null;
+            gridControlPosAccounts.DataSource = Utility.SelectRows(DataAccess.Get.GetDataBankaPosHesabi(), "SilindiMi=0");
         }
 
         // The grid gets a fresh copy, so it shows the list as it is now.

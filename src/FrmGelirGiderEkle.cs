@@ -30,9 +30,7 @@ namespace BraroRix {
 
         // The report holds both kinds and deleted rows; only this kind's live rows are listed.
         void GetDataInformations() {
-            DataTable dt = (DataTable)DataAccess.Get.GetDataGelirGiderRaporu();
-            DataRow[] rows = dt.Select("SilindiMi=0 AND KartTurID=" + (int)_EnumKartTuru);
-            gridControlTransactions.DataSource = rows.Length > 0 ? rows.CopyToDataTable() : dt.Clone();
+            gridControlTransactions.DataSource = Utility.SelectRows((DataTable)DataAccess.Get.GetDataGelirGiderRaporu(), "SilindiMi=0 AND KartTurID=" + (int)_EnumKartTuru);
         }
 
         void GetGelirGider(int islemID) {

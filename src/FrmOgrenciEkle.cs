@@ -15,6 +15,7 @@ namespace BraroRix {
             MyControls.SetForm(this);
             FillLookUpEdits();
             GetDataInformations();
+            MyControls.SetGridView(gridViewInstallments);
         }
 
         void FillLookUpEdits() {
@@ -65,7 +66,6 @@ namespace BraroRix {
 
         void GetDataTaksit() {
             gridControlInstallments.DataSource = DataAccess.Get.GetDataOgrenciTaksit(_ogrenciID);
-            MyControls.SetGridView(gridViewInstallments);
         }
 
         private void lookUpIl_EditValueChanged(object sender, EventArgs e) {

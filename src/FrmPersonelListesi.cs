@@ -14,8 +14,7 @@ namespace BraroRix {
 
         // Deleted staff stay in the table with SilindiMi set, so only the others are listed.
         void GetDataInformations() {
-            DataRow[] rows = ((DataTable)DataAccess.Get.GetDataPersonel()).Select("SilindiMi=0");
-            gridControlStaff.DataSource = rows.Length > 0 ? rows.CopyToDataTable() : null;
+            gridControlStaff.DataSource = Utility.SelectRows((DataTable)DataAccess.Get.GetDataPersonel(), "SilindiMi=0");
         }
 
         private void editFocusedRowToolStripMenuItem_Click(object sender, EventArgs e) {

@@ -22,8 +22,7 @@ namespace BraroRix {
 
         // Deleted transactions stay in the table with SilindiMi set, so only the others are listed.
         void GetDataInformations() {
-            DataRow[] rows = ((DataTable)DataAccess.Get.GetDataPersonelMaas()).Select("SilindiMi=0");
-            gridControlSalary.DataSource = rows.Length > 0 ? rows.CopyToDataTable() : null;
+            gridControlSalary.DataSource = Utility.SelectRows((DataTable)DataAccess.Get.GetDataPersonelMaas(), "SilindiMi=0");
         }
 
         private void btnSave_Click(object sender, EventArgs e) {

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 
 namespace BraroRix
 {
@@ -25,6 +26,13 @@ namespace BraroRix
 
         /// <summary>Two decimals in the current culture, as ToSingle reads them back.</summary>
         public static string ToFormatMoney(double value) => value.ToString("0.00");
+
+        /// <summary>A copy of the rows that match the filter; an empty copy of the table when none does.</summary>
+        public static DataTable SelectRows(DataTable table, string filter)
+        {
+            DataRow[] rows = table.Select(filter);
+            return rows.Length > 0 ? rows.CopyToDataTable() : table.Clone();
+        }
     }
 }
 

@@ -7,6 +7,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
+using static BraroRix.Tests.Ui;
 
 namespace BraroRix.Tests
 {
@@ -24,16 +25,6 @@ namespace BraroRix.Tests
         {
             DataTable dt = (DataTable)DataAccess.Get.GetDataKasaBankaHesapRaporu(0, DateTime.Today.AddDays(-1), DateTime.Today.AddDays(1));
             return Convert.ToDouble(dt.Select("BankaHesapID=" + bankaHesapID)[0]["Bakiye"]);
-        }
-
-        static DataTable Grid(object form, string name) => (DataTable)Ui.Field<GridControl>(form, name).DataSource;
-
-        // Focuses the grid row whose field holds the value, then clicks it.
-        static void ClickRow(object form, string grid, string view, string field, int id)
-        {
-            DataTable dt = Grid(form, grid);
-            Ui.Field<GridView>(form, view).FocusedRowHandle = dt.Rows.IndexOf(dt.Select(field + "=" + id)[0]);
-            Ui.Call(form, view + "_RowClick");
         }
 
         static void Move(FrmParaCekYatir form, int bankaHesapID, int islemTurID, float tutar)
@@ -61,7 +52,7 @@ namespace BraroRix.Tests
                 id = hesap.BankaHesapID;
                 Assert.Equal(2, hesap.BankaID);
 
-                ClickRow(form, "gridControlBankAccounts", "gridViewBankAccounts", "BankaHesapID", id);
+                Click(form, "gridViewBankAccounts", "BankaHesapID", id);
                 Assert.Equal("TR00 0001", Ui.Field<TextEdit>(form, "txtIban").Text);
                 Ui.Field<TextEdit>(form, "txtName").Text = "Hesap Test Vadeli";
                 Ui.Call(form, "btnSave_Click");
@@ -95,7 +86,7 @@ namespace BraroRix.Tests
                 Assert.Equal(new[] { "3:1.5", "6:2" }, pos.ListBankaPosTaksit.OrderBy(u => u.TaksitNo).Select(u => u.TaksitNo + ":" + u.AylikOran.Value.ToString(System.Globalization.CultureInfo.InvariantCulture)));
 
                 // Editing: the clicked account's rates come back; removing the focused one and saving keeps the rest.
-                ClickRow(form, "gridControlPosAccounts", "gridViewPosAccounts", "PosID", pos.PosID);
+                Click(form, "gridViewPosAccounts", "PosID", pos.PosID);
                 Assert.Equal(2, ((List<BankaPosTaksit>)Ui.Field<GridControl>(form, "gridControlInstallments").DataSource).Count);
                 Ui.Field<GridView>(form, "gridViewInstallments").FocusedRowHandle = 0;
                 Ui.Call(form, "btnRemoveInstallment_Click");

@@ -5,7 +5,7 @@ using BraroRix.Model;
 using DevExpress.XtraEditors;
 using Xunit;
 using static BraroRix.DataAccess;
-using static BraroRix.Tests.RoomTests;
+using static BraroRix.Tests.Ui;
 
 namespace BraroRix.Tests
 {

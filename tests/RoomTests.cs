@@ -3,10 +3,9 @@ using System.Data;
 using System.Linq;
 using BraroRix.Model;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 using static BraroRix.DataAccess;
+using static BraroRix.Tests.Ui;
 
 namespace BraroRix.Tests
 {
@@ -14,20 +13,6 @@ namespace BraroRix.Tests
     public class RoomTests
     {
         readonly string s = Guid.NewGuid().ToString("N").Substring(0, 6);
-
-        internal static DataRow Row(object table, string field, object value) =>
-            ((DataTable)table).Rows.Cast<DataRow>().SingleOrDefault(r => r[field].ToString() == value.ToString());
-
-        internal static object Grid(object form, string name) => Ui.Field<GridControl>(form, name).DataSource;
-
-        /// <summary>Focuses the grid row whose field holds the value and clicks it.</summary>
-        internal static void Click(object form, string view, string field, object value)
-        {
-            GridView v = Ui.Field<GridView>(form, view);
-            DataTable t = (DataTable)v.GridControl.DataSource;
-            v.FocusedRowHandle = t.Rows.IndexOf(Row(t, field, value));
-            Ui.Call(form, view + "_RowClick", null, null);
-        }
 
         static void Type(object form, string name, string text) => Ui.Field<TextEdit>(form, name).Text = text;
 

@@ -1,5 +1,9 @@
 using System;
+using System.Data;
+using System.Linq;
 using System.Reflection;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
 
 namespace BraroRix.Tests
 {
@@ -21,6 +25,20 @@ namespace BraroRix.Tests
             if (args.Length == 0 && info.GetParameters().Length == 2)
                 args = new object[] { form, EventArgs.Empty };
             return info.Invoke(form, args);
+        }
+
+        public static DataRow Row(object table, string field, object value) =>
+            ((DataTable)table).Rows.Cast<DataRow>().SingleOrDefault(r => r[field].ToString() == value.ToString());
+
+        public static DataTable Grid(object form, string name) => (DataTable)Field<GridControl>(form, name).DataSource;
+
+        /// <summary>Focuses the grid row whose field holds the value and clicks it.</summary>
+        public static void Click(object form, string view, string field, object value)
+        {
+            GridView v = Field<GridView>(form, view);
+            DataTable t = (DataTable)v.GridControl.DataSource;
+            v.FocusedRowHandle = t.Rows.IndexOf(Row(t, field, value));
+            Call(form, view + "_RowClick", null, null);
         }
     }
 }
