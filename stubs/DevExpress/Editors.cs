@@ -263,8 +263,9 @@ namespace DevExpress.XtraEditors
             base.OnPaint(e);
             if (!showCaption) return;
             e.Graphics.FillRectangle(SystemBrushes.Control, 0, 0, Width, 20);
-            TextRenderer.DrawText(e.Graphics, Text, new Font(Font, FontStyle.Bold), new Rectangle(4, 0, Width - 8, 20), ForeColor,
-                TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+            using (Font bold = new Font(Font, FontStyle.Bold))
+                TextRenderer.DrawText(e.Graphics, Text, bold, new Rectangle(4, 0, Width - 8, 20), ForeColor,
+                    TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
         }
     }
 }

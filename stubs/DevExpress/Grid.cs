@@ -66,7 +66,7 @@ namespace DevExpress.XtraGrid
         {
             SummaryType = summaryType; FieldName = fieldName; DisplayFormat = displayFormat;
         }
-        public SummaryItemType SummaryType { get; set; } = SummaryItemType.None;
+        public SummaryItemType SummaryType { get; set; }
         public string FieldName { get; set; }
         public string DisplayFormat { get; set; }
     }
@@ -90,7 +90,6 @@ namespace DevExpress.XtraGrid.Columns
     {
         internal GridView View;
         string caption = "", fieldName = "";
-        bool visible;
         int visibleIndex = -1;
         RepositoryItem columnEdit;
 
@@ -106,14 +105,14 @@ namespace DevExpress.XtraGrid.Columns
 
         public bool Visible
         {
-            get => visible;
-            set { visible = value; visibleIndex = !value ? -1 : visibleIndex < 0 ? 1000 : visibleIndex; Changed(); }
+            get => visibleIndex >= 0;
+            set { visibleIndex = !value ? -1 : visibleIndex < 0 ? 1000 : visibleIndex; Changed(); }
         }
 
         public int VisibleIndex
         {
             get => visibleIndex;
-            set { visibleIndex = value; visible = value >= 0; Changed(); }
+            set { visibleIndex = value; Changed(); }
         }
 
         void Changed() => View?.Fill();
@@ -123,7 +122,6 @@ namespace DevExpress.XtraGrid.Columns
     {
         readonly GridView view;
         internal GridColumnCollection(GridView view) { this.view = view; }
-        public GridColumn this[string fieldName] => this.FirstOrDefault(c => c.FieldName == fieldName);
         public void AddRange(IEnumerable<GridColumn> columns) { foreach (var c in columns) Add(c); }
         protected override void InsertItem(int index, GridColumn item) { base.InsertItem(index, item); item.View = view; view.Fill(); }
         protected override void RemoveItem(int index) { this[index].View = null; base.RemoveItem(index); view.Fill(); }
@@ -291,7 +289,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     return row;
                 }).ToArray());
             if (fit) Fit();
-            if (focused >= 0 && focused < g.Rows.Count && cols.Count > 0) g.CurrentCell = g[0, focused];
+            FocusedRowHandle = focused;
             filling = false;
             GridControl.Footer.Visible = OptionsView.ShowFooter;
             GridControl.Footer.Invalidate();

@@ -64,7 +64,7 @@ static class Sql
         var stack = new Stack<List<Tok>>(); var cur = new List<Tok>();
         foreach (var t in toks)
         {
-            if (t.K == 'o' && t.T == "(") { var g = new Tok('g', "", t.Sp, new List<Tok>()); cur.Add(g); stack.Push(cur); cur = g.Kids; }
+            if (t.K == 'o' && t.T == "(") { var g = G(new(), t.Sp); cur.Add(g); stack.Push(cur); cur = g.Kids; }
             else if (t.K == 'o' && t.T == ")" && stack.Count > 0) cur = stack.Pop();
             else cur.Add(t);
         }
@@ -227,7 +227,7 @@ static class Sql
     }
     public static bool IsText(string bt) => bt is "nvarchar" or "varchar" or "nchar" or "char" or "text" or "ntext" or "sysname";
 
-    // CREATE TABLE / ALTER TABLE ADD column definitions
+    // CREATE TABLE / ALTER TABLE ADD column definitions (tokens already through Rw)
     public static string ColumnDef(List<Tok> d, bool hasIdentity, out bool drop)
     {
         drop = false;
@@ -242,11 +242,11 @@ static class Sql
                 if (Is(d[i], "WITH") || (Is(d[i], "ON") && !Is(i + 1 < d.Count ? d[i + 1] : null, "DELETE", "UPDATE"))) break;
                 k.Add(d[i]);
             }
-            return Emit(Rw(k));
+            return Emit(k);
         }
         var name = Emit(new[] { new Tok(d[0].K == 's' ? 'q' : d[0].K, d[0].T, false) });
-        int j = 1; string type = d.Count > 1 ? d[1].T : "nvarchar"; j = 2;
-        if (j < d.Count && d[j].K == 'g') { if (!d[j].Kids.Any(x => Is(x, "max"))) type += Emit(new[] { new Tok('g', "", false, d[j].Kids) }); j++; }
+        int j = 2; string type = d.Count > 1 ? d[1].T : "nvarchar";
+        if (j < d.Count && d[j].K == 'g') { if (!d[j].Kids.Any(x => Is(x, "max"))) type += Emit(new[] { G(d[j].Kids, false) }); j++; }
         var b = new StringBuilder(name + " ");
         var rest = new StringBuilder(); bool ident = false;
         for (; j < d.Count; j++)
@@ -255,8 +255,7 @@ static class Sql
             if (Is(t, "IDENTITY")) { ident = true; if (j + 1 < d.Count && d[j + 1].K == 'g') j++; }
             else if (Is(t, "NOT") && Is(j + 1 < d.Count ? d[j + 1] : null, "NULL")) { rest.Append(" NOT NULL"); j++; }
             else if (Is(t, "NULL", "CLUSTERED", "NONCLUSTERED", "ROWGUIDCOL", "SPARSE")) { }
-            else if (Is(t, "CONSTRAINT")) j++;
-            else if (Is(t, "COLLATE")) j++;
+            else if (Is(t, "CONSTRAINT", "COLLATE")) j++;
             else if (Is(t, "PRIMARY")) { if (!ident) rest.Append(" PRIMARY KEY"); j++; }
             else if (Is(t, "UNIQUE")) rest.Append(" UNIQUE");
             else if (Is(t, "DEFAULT") && j + 1 < d.Count)
@@ -264,10 +263,10 @@ static class Sql
                 var e = new List<Tok> { d[++j] };
                 if (d[j].K == 'w' && j + 1 < d.Count && d[j + 1].K == 'g') e.Add(d[++j]);
                 else if (d[j].K == 'o' && j + 1 < d.Count) e.Add(d[++j]);
-                var x = Regex.Replace(Emit(Rw(e)), @"getdate\s*\(\s*\)", "strftime('%Y-%m-%d %H:%M:%f','now','localtime')", RegexOptions.IgnoreCase);
+                var x = Regex.Replace(Emit(e), @"getdate\s*\(\s*\)", "strftime('%Y-%m-%d %H:%M:%f','now','localtime')", RegexOptions.IgnoreCase);
                 rest.Append(" DEFAULT (" + x + ")");
             }
-            else if (Is(t, "REFERENCES", "CHECK")) { rest.Append(" " + Emit(Rw(d.Skip(j).ToList()))); break; }
+            else if (Is(t, "REFERENCES", "CHECK")) { rest.Append(" " + Emit(d.Skip(j))); break; }
         }
         if (ident) b.Append("INTEGER PRIMARY KEY AUTOINCREMENT");
         else b.Append(type).Append(rest).Append(IsText(BaseType(type)) ? " COLLATE TR" : "");

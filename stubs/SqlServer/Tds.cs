@@ -16,6 +16,7 @@ class W : MemoryStream
     public void I64(long x) => Write(BitConverter.GetBytes(x));
     public void BStr(string s) { B(s.Length); Write(Encoding.Unicode.GetBytes(s)); }
     public void UStr(string s) { U16(s.Length); Write(Encoding.Unicode.GetBytes(s)); }
+    public void Token(int t, W e) { B(t); U16((int)e.Length); e.WriteTo(this); }
 }
 
 class Rd
@@ -30,6 +31,7 @@ class Rd
     public byte[] Bytes(int n) { p += n; return b[(p - n)..p]; }
     public string Str(int chars) => Encoding.Unicode.GetString(Bytes(chars * 2));
     public string BStr() => Str(U8());
+    public string Rest() => Encoding.Unicode.GetString(b, p, b.Length - p);
     public void SkipHeaders() { if (b.Length >= 4) { int n = BitConverter.ToInt32(b, 0); if (n >= 4 && n <= b.Length) p = n; } }
     long Le(int n) { long x = 0; for (int i = n - 1; i >= 0; i--) x = x << 8 | b[p + i]; p += n; return x; }
 
@@ -148,7 +150,7 @@ class Session
                             switch (type)
                             {
                                 case 0x10: Login(data); break;
-                                case 0x01: { int hl = data.Length >= 4 ? BitConverter.ToInt32(data, 0) : 0; if (hl < 4 || hl > data.Length) hl = 0; Batch(Encoding.Unicode.GetString(data, hl, data.Length - hl)); break; }
+                                case 0x01: { var r = new Rd(data); r.SkipHeaders(); Batch(r.Rest()); break; }
                                 case 0x03: Rpc(data); break;
                                 case 0x0E: Tm(data); break;
                                 default: throw new SqlErr(50000, $"Unsupported TDS packet type {type}.");
@@ -192,19 +194,19 @@ class Session
         if (ps < 512 || ps > 32767) ps = 4096;
         EnvS(1, db, "master"); EnvB(7, Coll, Array.Empty<byte>()); EnvS(2, "us_english", "");
         var a = new W(); a.B(1); a.Write(new byte[] { 0x74, 0, 0, 4 }); a.BStr("Microsoft SQL Server"); a.Write(new byte[] { 15, 0, 0x07, 0xD0 });
-        w.B(0xAD); w.U16((int)a.Length); w.Write(a.ToArray());
+        w.Token(0xAD, a);
         EnvS(4, ps.ToString(Inv), psize.ToString(Inv)); Done(0xFD, 0, 0, 0);
         Send(); w = new W(); psize = ps;
     }
 
     void Done(byte tok, int status, int cmd, long count) { w.B(tok); w.U16(status); w.U16(cmd); w.I64(count); }
-    void EnvS(int type, string n, string o) { var e = new W(); e.B(type); e.BStr(n); e.BStr(o); w.B(0xE3); w.U16((int)e.Length); w.Write(e.ToArray()); }
-    void EnvB(int type, byte[] n, byte[] o) { var e = new W(); e.B(type); e.B(n.Length); e.Write(n); e.B(o.Length); e.Write(o); w.B(0xE3); w.U16((int)e.Length); w.Write(e.ToArray()); }
+    void EnvS(int type, string n, string o) { var e = new W(); e.B(type); e.BStr(n); e.BStr(o); w.Token(0xE3, e); }
+    void EnvB(int type, byte[] n, byte[] o) { var e = new W(); e.B(type); e.B(n.Length); e.Write(n); e.B(o.Length); e.Write(o); w.Token(0xE3, e); }
     void Error(int num, string msg, string proc = "")
     {
         LastError = msg;
         var e = new W(); e.I32(num); e.B(1); e.B(16); e.UStr(msg); e.BStr("BRARORIX"); e.BStr(proc); e.I32(1);
-        w.B(0xAA); w.U16((int)e.Length); w.Write(e.ToArray());
+        w.Token(0xAA, e);
     }
 
     // transactions: one SQLite connection is shared, each client's transaction is a savepoint on it
@@ -290,12 +292,9 @@ class Session
         {
             var (pn, type, def) = p.Pars[i];
             int k = args.FindIndex(a => "@" + a.Name == pn.ToLowerInvariant()); if (k < 0 && i < args.Count && args[i].Name == "") k = i;
-            if (k < 0 || args[k].Dflt)
-            {
-                if (def == null) throw new SqlErr(201, $"Procedure or function '{p.Name}' expects parameter '{pn}', which was not supplied.");
-                vars[pn[1..].ToLowerInvariant()] = Fn.Cast(Eval(def, vars), type, null);
-            }
-            else vars[pn[1..].ToLowerInvariant()] = Fn.Cast(args[k].V, type, null);
+            bool dflt = k < 0 || args[k].Dflt;
+            if (dflt && def == null) throw new SqlErr(201, $"Procedure or function '{p.Name}' expects parameter '{pn}', which was not supplied.");
+            vars[pn[1..].ToLowerInvariant()] = Fn.Cast(dflt ? Eval(def, vars) : args[k].V, type, null);
         }
         bool nc = nocount;
         try { Stmts(p.Body, vars, 0xFF); } finally { nocount = nc; }
@@ -345,8 +344,8 @@ class Session
                 case "COMMIT": case "ROLLBACK": EndTx(k == "COMMIT"); continue;
                 case "EXEC": case "EXECUTE": Exec(Sql.Is(st[0], "EXEC", "EXECUTE") ? st : st.Prepend(st[0]).ToList(), vars); continue;
                 case "CREATE" or "ALTER" when proc:
-                    var p = Sql.ParseProc(Sql.Emit(st));
-                    Db.Exec("INSERT OR REPLACE INTO __procs(name, def) VALUES(@n, @d)", n => n == "n" ? p.Name : Sql.Emit(st));
+                    var pd = Sql.Emit(st); var p = Sql.ParseProc(pd);
+                    Db.Exec("INSERT OR REPLACE INTO __procs(name, def) VALUES(@n, @d)", n => n == "n" ? p.Name : pd);
                     Done(done, 1, 0, 0); continue;
                 case "DROP" when proc:
                     Db.Exec("DELETE FROM __procs WHERE name = @n", _ => st[^1].T); Done(done, 1, 0, 0); continue;
