@@ -30,15 +30,15 @@ CREATE TABLE tblVarlik (VarlikID int PRIMARY KEY, GrupID int, Adi nvarchar(50));
 -- Stored procedures
 GO
 CREATE PROCEDURE SpOdemesiGecenler @FirmaID int AS
-SELECT ROW_NUMBER() OVER (ORDER BY t.VadeTar, o.Adi, o.Soyadi) AS Sira, o.OgrenciID, o.Adi, o.Soyadi, oda.Adi AS Oda, t.Borc, o.IlgiliKisiTel, t.VadeTar
+SELECT ROW_NUMBER() OVER (ORDER BY t.VadeTar, o.Adi, o.Soyadi) AS Sira, o.OgrenciID, o.Adi, o.Soyadi, oda.Adi AS Oda, t.Borc - ISNULL(t.Alacak, 0) AS Borc, o.IlgiliKisiTel, t.VadeTar
 FROM tblTaksit t INNER JOIN tblOgrenci o ON o.OgrenciID = t.OgrenciID LEFT JOIN tblOda oda ON oda.OdaID = t.OdaID
-WHERE t.SilindiMi = 0 AND o.SilindiMi = 0 AND t.OdemeTar IS NULL AND o.FirmaID = @FirmaID AND t.VadeTar < CAST(GETDATE() AS date)
+WHERE t.SilindiMi = 0 AND o.SilindiMi = 0 AND t.Borc > ISNULL(t.Alacak, 0) AND o.FirmaID = @FirmaID AND t.VadeTar < CAST(GETDATE() AS date)
 ORDER BY Sira;
 GO
 CREATE PROCEDURE SpBuGunOdemesiGerekenler @FirmaID int AS
-SELECT ROW_NUMBER() OVER (ORDER BY o.Adi, o.Soyadi) AS Sira, o.OgrenciID, o.Adi, o.Soyadi, oda.Adi AS Oda, t.Borc, o.IlgiliKisiTel, t.VadeTar
+SELECT ROW_NUMBER() OVER (ORDER BY o.Adi, o.Soyadi) AS Sira, o.OgrenciID, o.Adi, o.Soyadi, oda.Adi AS Oda, t.Borc - ISNULL(t.Alacak, 0) AS Borc, o.IlgiliKisiTel, t.VadeTar
 FROM tblTaksit t INNER JOIN tblOgrenci o ON o.OgrenciID = t.OgrenciID LEFT JOIN tblOda oda ON oda.OdaID = t.OdaID
-WHERE t.SilindiMi = 0 AND o.SilindiMi = 0 AND t.OdemeTar IS NULL AND o.FirmaID = @FirmaID AND t.VadeTar = CAST(GETDATE() AS date)
+WHERE t.SilindiMi = 0 AND o.SilindiMi = 0 AND t.Borc > ISNULL(t.Alacak, 0) AND o.FirmaID = @FirmaID AND t.VadeTar = CAST(GETDATE() AS date)
 ORDER BY Sira;
 GO
 CREATE PROCEDURE spGetDataBankaRaporu @KullaniciID int, @DateStart date, @DateFinish date, @FirmaID int AS

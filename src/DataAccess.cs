@@ -1467,7 +1467,7 @@ namespace BraroRix
                                 {
                                     dbManager.DataCommand.Parameters.Clear();
                                     fisNumara = Get.GetNewVoucherNumber();
-                                    commandText = "update tblTaksit set Alacak=@t, OdemeTar=@OdemeTar, OdemeSaat=@OdemeSaat, OdemeTurID=@OdemeTurID, TahsilatYapanKullaniciID=@TahsilatYapanKullaniciID, FisNo=@FisNo, Aciklama=@Aciklama where taksitID=@TaksitID";
+                                    commandText = "update tblTaksit set Alacak=alacak+@t, OdemeTar=@OdemeTar, OdemeSaat=@OdemeSaat, OdemeTurID=@OdemeTurID, TahsilatYapanKullaniciID=@TahsilatYapanKullaniciID, FisNo=@FisNo, Aciklama=@Aciklama where taksitID=@TaksitID";
                                     dbManager.DataCommand.Parameters.Add("@t", SqlDbType.Float).Value = fiyat;
                                     dbManager.DataCommand.Parameters.Add("@OdemeTar", SqlDbType.Date).Value = odemeTar;
                                     dbManager.DataCommand.Parameters.Add("@OdemeSaat", SqlDbType.Time).Value = System.DateTime.Now.ToShortTimeString();

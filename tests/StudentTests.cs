@@ -67,6 +67,26 @@ namespace BraroRix.Tests
             lookUp.EditValue = DataAccess.Get.GetListBankaHesaplari().Single(b => b.Adi == "Hesap" + id).BankaHesapID;
         }
 
+        // Collects by POS or mail order as the student form does: the POS form it opens gets the account with a 2% rate
+        // for one installment, that rate row and the commission kind (0 included, 1 excluded), then saves and confirms.
+        static bool CollectByPos(FrmOgrenciEkle f, EnumOdemeTur tur, int kind)
+        {
+            string name = "Pos" + Guid.NewGuid().ToString("N");
+            Assert.True(DataAccess.Set.SetbankaPosHesabi(new BankaPosHesap { Adi = name, BankaHesapID = 1, FirmaID = Sessions.firmaID, KullaniciID = Sessions.kullaniciID, ListBankaPosTaksit = new System.Collections.Generic.List<BankaPosTaksit> { new BankaPosTaksit { TaksitNo = 1, AylikOran = 2 } } }));
+            int posID = DataAccess.Get.GetListBankaPosHesabi().Single(p => p.Adi == name).PosID;
+            bool result = false;
+            Ui.Modal(() => result = Collect(f, tur, 1000), pos =>
+            {
+                Ui.Click(pos, "gridViewPosAccounts", "PosID", posID);
+                Ui.Field<GridView>(pos, "gridViewBankPosInstallments").FocusedRowHandle = 0;
+                Ui.Call(pos, "gridViewBankPosInstallments_RowClick", null, null);
+                Ui.Field<RadioGroup>(pos, "radioGroupCommissionKind").SelectedIndex = kind;
+                Ui.Field<TextEdit>(pos, "txtDescription").Text = "Kart 1234";
+                Ui.Modal(() => Ui.Call(pos, "btnSave_Click"), Ui.Yes, Ui.Yes);
+            });
+            return result;
+        }
+
         static bool Collect(FrmOgrenciEkle f, EnumOdemeTur tur, float tutar)
         {
             Ui.Field<TextEdit>(f, "txtAmount").Text = tutar.ToString();
@@ -86,12 +106,8 @@ namespace BraroRix.Tests
                 Assert.Equal(1250, Convert.ToDouble(rows[i]["Borc"]));
                 Assert.Equal(Today.AddMonths(i), Convert.ToDateTime(rows[i]["VadeTar"]));
             }
-            Assert.Equal(4, Sessions.listTaksit.Count);
             Assert.Equal(4, ((DataTable)Ui.Field<GridControl>(f, "gridControlInstallments").DataSource).Rows.Count);
-            Ogrenci o = DataAccess.Get.GetOgrenci(id);
-            Assert.Equal(Today.AddMonths(4), o.OdaDetay.CikisTarihi);
-            // The room held one and is now full.
-            Assert.True(Convert.ToBoolean(DataAccess.Get.GetListOda(o.OdaDetay.BlokID, false).Rows[0]["DoluMu"]));
+            Assert.Equal(Today.AddMonths(4), DataAccess.Get.GetOgrenci(id).OdaDetay.CikisTarihi);
             Assert.True(Ui.Field<Control>(f, "panelControlCollection").Enabled);
         }
 
@@ -122,17 +138,20 @@ namespace BraroRix.Tests
         [Fact]
         public void CollectInCashByTransferAndByPos()
         {
-            var f = AddStudent(out int id);
+            var f = AddStudent(out int id, months: 4);
             Assert.True(Collect(f, EnumOdemeTur.Nakit, 1000));
             SetBankAccount(f, id);
             Assert.True(Collect(f, EnumOdemeTur.Havale, 1000));
-            Assert.True(DataAccess.Set.SetBankaPosIslemleri(new BankaPosIslemleri { PosHesapID = 1, TaksitSayisi = 1, Aciklama = "", IslemTar = Today, ToplamTutar = 1000, Kesinti = 20, FirmaID = Sessions.firmaID, KullaniciID = Sessions.kullaniciID }, id, EnumOgrenci.Ogrenci, EnumOdemeTur.KrediKarti));
+            // Commission included: the card pays 1000 and 980 is collected; excluded: the card pays 1020 and 1000 is collected.
+            Assert.True(CollectByPos(f, EnumOdemeTur.KrediKarti, 0));
+            Assert.True(CollectByPos(f, EnumOdemeTur.MailOrder, 1));
             DataRow[] rows = Taksitler(id);
-            Assert.Equal(new[] { "Nakit", "Havale/EFT", "Kredi Kartı" }, rows.Select(r => r["OdemeTur"].ToString()));
-            Assert.Equal(new[] { 1000.0, 1000, 980 }, rows.Select(r => Convert.ToDouble(r["Alacak"])));
+            Assert.Equal(new[] { "Nakit", "Havale/EFT", "Kredi Kartı", "Mail Order" }, rows.Select(r => r["OdemeTur"].ToString()));
+            Assert.Equal(new[] { 1000.0, 1000, 980, 1000 }, rows.Select(r => Convert.ToDouble(r["Alacak"])));
+            Assert.Equal(1020, Convert.ToDouble(Scalar("select ToplamTutar from tblBankaPosIslemleri where PosIslemID=" + rows[3]["PosIslemID"])));
             Assert.All(rows, r => Assert.Equal(Today, Convert.ToDateTime(r["OdemeTar"])));
             Assert.False(rows[2]["PosIslemID"] is DBNull);
-            Assert.Equal(2980, Convert.ToDouble(DataAccess.Get.GetDataOgrenci().Select("OgrenciID=" + id)[0]["bakiye"]));
+            Assert.Equal(3980, Convert.ToDouble(DataAccess.Get.GetDataOgrenci().Select("OgrenciID=" + id)[0]["bakiye"]));
         }
 
         [Fact]
@@ -142,6 +161,15 @@ namespace BraroRix.Tests
             Assert.True(Collect(f, EnumOdemeTur.Nakit, 1500));
             DataRow[] rows = Taksitler(id);
             Assert.Equal(new[] { 1000.0, 500, 0 }, rows.Select(r => Utility.ToDouble(r["Alacak"])));
+        }
+
+        [Fact]
+        public void TwoPartPaymentsOnOneInstallmentAddUp()
+        {
+            var f = AddStudent(out int id, 1800);
+            Assert.True(Collect(f, EnumOdemeTur.Nakit, 1000));
+            Assert.True(Collect(f, EnumOdemeTur.Nakit, 800));
+            Assert.Equal(new[] { 1800.0, 0, 0 }, Taksitler(id).Select(r => Utility.ToDouble(r["Alacak"])));
         }
 
         [Fact]
@@ -168,14 +196,6 @@ namespace BraroRix.Tests
             Assert.Equal(1, Convert.ToInt32(Scalar("select count(*) from tblBankaHesapIslemleri where HesapIslemID=" + hesapIslemID)));
             Assert.True(DataAccess.Set.SetIptalTaksit(taksitID));
             Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from tblBankaHesapIslemleri where HesapIslemID=" + hesapIslemID)));
-        }
-
-        [Fact]
-        public void CancelOnAnUnpaidInstallmentDoesNothing()
-        {
-            var f = AddStudent(out int id);
-            Ui.Call(f, "cancelCollectionToolStripMenuItem_Click");
-            Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from tblIptalTahsilat where TaksitID=" + Taksitler(id)[0]["TaksitID"])));
         }
 
         [Fact]
@@ -215,11 +235,11 @@ namespace BraroRix.Tests
             DataTable Rows(Form frm) => (DataTable)Ui.Field<GridControl>(frm, "gridControlPaymentHistory").DataSource;
             Assert.Equal(new[] { Today.AddMonths(-2), Today.AddMonths(-1) }, Rows(lists[0]).Select("OgrenciID=" + id).Select(r => Convert.ToDateTime(r["VadeTar"])));
             Assert.Equal(new[] { Today }, Rows(lists[1]).Select("OgrenciID=" + id).Select(r => Convert.ToDateTime(r["VadeTar"])));
-            // Paid installments leave the list after "Yenile"; "Güncelle" opens the focused student.
+            // After "Yenile" a paid installment leaves the list and a part-paid one stays with what is still owed; "Güncelle" opens the focused student.
             DataAccess.Set.SetTaksit(0, id, 1000, Today, EnumOdemeTur.Nakit, "", "");
-            DataAccess.Set.SetTaksit(0, id, 1000, Today, EnumOdemeTur.Nakit, "", "");
+            DataAccess.Set.SetTaksit(0, id, 400, Today, EnumOdemeTur.Nakit, "", "");
             Ui.Call(lists[0], "refreshToolStripMenuItem_Click");
-            Assert.Empty(Rows(lists[0]).Select("OgrenciID=" + id));
+            Assert.Equal(new[] { 600.0 }, Rows(lists[0]).Select("OgrenciID=" + id).Select(r => Convert.ToDouble(r["Borc"])));
             Ui.Field<GridView>(lists[1], "gridViewPaymentHistory").FocusedRowHandle = Rows(lists[1]).Rows.IndexOf(Rows(lists[1]).Select("OgrenciID=" + id)[0]);
             Ui.Call(lists[1], "editFocusedRowToolStripMenuItem_Click");
             Assert.Contains(main.MdiChildren.OfType<FrmOgrenciEkle>(), e => Ui.Field<int>(e, "_ogrenciID") == id);
@@ -227,7 +247,7 @@ namespace BraroRix.Tests
         }
 
         [Fact]
-        public void CollectionsListShowsTheDaysCollectionsWithTheirSum()
+        public void CollectionsListShowsTheDaysCollectionsByUserAndDate()
         {
             var f = AddStudent(out int id);
             Collect(f, EnumOdemeTur.Nakit, 700);

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 
@@ -40,5 +41,28 @@ namespace BraroRix.Tests
             v.FocusedRowHandle = t.Rows.IndexOf(Row(t, field, value));
             Call(form, view + "_RowClick", null, null);
         }
+
+        /// <summary>Runs the call and hands each modal window it opens, in turn, to the next answer, which must close it.
+        /// A window past the answers, or one its answer left open, is closed with No and fails the call, so a test that breaks fails instead of waiting.</summary>
+        public static void Modal(Action call, params Action<Form>[] answers)
+        {
+            int next = 0, extra = 0;
+            var seen = new System.Collections.Generic.HashSet<Form>();
+            using (var timer = new Timer { Interval = 20 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                    if (box == null || !seen.Add(box)) return;
+                    if (next < answers.Length) answers[next++](box);
+                    if (box.DialogResult == DialogResult.None) { extra++; box.DialogResult = DialogResult.No; }
+                };
+                timer.Start();
+                call();
+            }
+            if (extra > 0 || next < answers.Length) throw new InvalidOperationException($"{next + extra} modal windows opened, {answers.Length} expected.");
+        }
+
+        public static readonly Action<Form> Yes = box => box.DialogResult = DialogResult.Yes;
     }
 }
