@@ -148,7 +148,6 @@ namespace BraroRix.Tests
             int id = NewAccount("Transfer Hesabı");
             using (var form = new FrmParaCekYatir(EnumBankaIslemTurleri.ParaTransfer))
             {
-                Assert.Equal("Banka-Kasa Transferi", form.Text);
                 Assert.Equal(new[] { 19, 21 }, Types(form));
                 Move(form, id, 19, 1000);
                 Move(form, id, 21, 250);

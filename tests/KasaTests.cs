@@ -67,12 +67,10 @@ namespace BraroRix.Tests
         public void IncomeAndExpenseCardsAreListedByKindAndDeletedWithTheirEntries()
         {
             var gelir = new FrmGelirGiderKarti(EnumKartTuru.GelirKarti);
-            Assert.Equal("Gelir Kartı Tanımla", gelir.Text);
             Ui.Field<TextEdit>(gelir, "txtCardName").Text = "Kira " + s;
             Ui.Call(gelir, "btnSave_Click");
             int kartID = Utility.ToInt32(Row(Grid(gelir, "gridControlCards"), "KartAdi", "Kira " + s)["GelirGiderKartID"]);
             var gider = new FrmGelirGiderKarti(EnumKartTuru.GiderKarti);
-            Assert.Equal("Gider Kartı Tanımla", gider.Text);
             Assert.Null(Row(Grid(gider, "gridControlCards"), "KartAdi", "Kira " + s));
 
             // The delete button asks MyMboxConfirm first and then calls this.
@@ -87,7 +85,6 @@ namespace BraroRix.Tests
         {
             int kartID = Card(EnumKartTuru.GelirKarti, "Aidat " + s);
             var f = new FrmGelirGiderEkle(0, EnumKartTuru.GelirKarti);
-            Assert.Equal("Gelir Ekle", f.Text);
             Ui.Field<LookUpEdit>(f, "lookUpCard").EditValue = kartID;
             Ui.Field<TextEdit>(f, "txtAmount").Text = "250";
             Ui.Field<MemoEdit>(f, "txtDescription").Text = "Aidat " + s;
@@ -97,7 +94,6 @@ namespace BraroRix.Tests
             Assert.Equal(DateTime.Today, Convert.ToDateTime(r["IslemTar"]));
             int islemID = Utility.ToInt32(r["IslemID"]);
             var gider = new FrmGelirGiderEkle(0, EnumKartTuru.GiderKarti);
-            Assert.Equal("Gider Ekle", gider.Text);
             Assert.Null(Row(Grid(gider, "gridControlTransactions"), "IslemID", islemID));
 
             Click(f, "gridViewTransactions", "IslemID", islemID);

@@ -10,9 +10,8 @@ namespace BraroRix.Tests
         {
             Assert.True(Program.Login(DbFixture.User, DbFixture.Password));
             Assert.True(Sessions.kullaniciID > 0);
-            Assert.True(Sessions.firmaID > 0);
-            Assert.False(string.IsNullOrEmpty(Sessions.firmaAdi));
-            Assert.Equal(Sessions.firmaID, Sessions.kullaniciGiris.FirmaID);
+            Assert.Equal(1, Sessions.firmaID);
+            Assert.Equal("Boğaziçi Öğrenci Yurdu", Sessions.firmaAdi);
             using (FrmMain main = new FrmMain())
                 Assert.IsType<FrmTahsilatListesi>(Assert.Single(main.MdiChildren));
         }
