@@ -113,6 +113,8 @@ namespace BraroRix {
             this.colLastPaymentDay.Visible = true;
             this.colLastPaymentDay.VisibleIndex = 2;
             this.colLimit.Caption = "Kart Limiti";
+            this.colLimit.DisplayFormat.FormatString = "{0:n2} TL";
+            this.colLimit.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
             this.colLimit.FieldName = "KartLimiti";
             this.colLimit.Visible = true;
             this.colLimit.VisibleIndex = 3;

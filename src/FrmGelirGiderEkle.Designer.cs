@@ -136,9 +136,11 @@ namespace BraroRix {
             this.colCardName.Visible = true;
             this.colCardName.VisibleIndex = 0;
             this.colAmount.Caption = "Tutar";
+            this.colAmount.DisplayFormat.FormatString = "{0:n2} TL";
+            this.colAmount.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
             this.colAmount.FieldName = "Tutar";
             this.colAmount.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Tutar", "Top Tutar={0:0.##}")});
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Tutar", "Top Tutar={0:n2}")});
             this.colAmount.Visible = true;
             this.colAmount.VisibleIndex = 1;
             this.colDate.Caption = "Tarih";

@@ -132,15 +132,19 @@ namespace BraroRix {
             this.colDescription.Visible = true;
             this.colDescription.VisibleIndex = 2;
             this.colIn.Caption = "Giriş";
+            this.colIn.DisplayFormat.FormatString = "{0:n2} TL";
+            this.colIn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
             this.colIn.FieldName = "Giris";
             this.colIn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Giris", "{0:0.##}")});
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Giris", "{0:n2}")});
             this.colIn.Visible = true;
             this.colIn.VisibleIndex = 3;
             this.colOut.Caption = "Çıkış";
+            this.colOut.DisplayFormat.FormatString = "{0:n2} TL";
+            this.colOut.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
             this.colOut.FieldName = "Cikis";
             this.colOut.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Cikis", "{0:0.##}")});
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Cikis", "{0:n2}")});
             this.colOut.Visible = true;
             this.colOut.VisibleIndex = 4;
             // 
@@ -169,9 +173,11 @@ namespace BraroRix {
             this.colBankAccount.Visible = true;
             this.colBankAccount.VisibleIndex = 0;
             this.colBalance.Caption = "Bakiye";
+            this.colBalance.DisplayFormat.FormatString = "{0:n2} TL";
+            this.colBalance.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
             this.colBalance.FieldName = "Bakiye";
             this.colBalance.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Bakiye", "{0:0.##}")});
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Bakiye", "{0:n2}")});
             this.colBalance.Visible = true;
             this.colBalance.VisibleIndex = 1;
             // 

@@ -221,6 +221,8 @@ namespace BraroRix {
             this.colStaying.Visible = true;
             this.colStaying.VisibleIndex = 2;
             this.colPrice.Caption = "Fiyat";
+            this.colPrice.DisplayFormat.FormatString = "{0:n2} TL";
+            this.colPrice.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
             this.colPrice.FieldName = "Fiyat";
             this.colPrice.Visible = true;
             this.colPrice.VisibleIndex = 3;

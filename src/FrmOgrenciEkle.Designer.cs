@@ -434,6 +434,8 @@ namespace BraroRix {
             // colDebt
             // 
             this.colDebt.Caption = "Borç";
+            this.colDebt.DisplayFormat.FormatString = "{0:n2} TL";
+            this.colDebt.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
             this.colDebt.FieldName = "Borc";
             this.colDebt.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
             new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Borc", "{0:n2}")});
@@ -443,6 +445,8 @@ namespace BraroRix {
             // colPaid
             // 
             this.colPaid.Caption = "Ödenen";
+            this.colPaid.DisplayFormat.FormatString = "{0:n2} TL";
+            this.colPaid.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
             this.colPaid.FieldName = "Alacak";
             this.colPaid.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
             new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Alacak", "{0:n2}")});

@@ -128,12 +128,16 @@ namespace BraroRix {
             this.colTransactionType.Visible = true;
             this.colTransactionType.VisibleIndex = 2;
             this.colIn.Caption = "Giriş";
+            this.colIn.DisplayFormat.FormatString = "{0:n2} TL";
+            this.colIn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
             this.colIn.FieldName = "Giris";
             this.colIn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
             new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Giris", "{0:n2}")});
             this.colIn.Visible = true;
             this.colIn.VisibleIndex = 3;
             this.colOut.Caption = "Çıkış";
+            this.colOut.DisplayFormat.FormatString = "{0:n2} TL";
+            this.colOut.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
             this.colOut.FieldName = "Cikis";
             this.colOut.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
             new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Cikis", "{0:n2}")});

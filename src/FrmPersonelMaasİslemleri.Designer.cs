@@ -121,12 +121,16 @@ namespace BraroRix {
             this.colTransactionType.Visible = true;
             this.colTransactionType.VisibleIndex = 1;
             this.colReceivable.Caption = "Alacak";
+            this.colReceivable.DisplayFormat.FormatString = "{0:n2} TL";
+            this.colReceivable.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
             this.colReceivable.FieldName = "Alacak";
             this.colReceivable.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
             new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Alacak", "{0:n2}")});
             this.colReceivable.Visible = true;
             this.colReceivable.VisibleIndex = 2;
             this.colDebt.Caption = "Borç";
+            this.colDebt.DisplayFormat.FormatString = "{0:n2} TL";
+            this.colDebt.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
             this.colDebt.FieldName = "Borc";
             this.colDebt.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
             new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Borc", "{0:n2}")});

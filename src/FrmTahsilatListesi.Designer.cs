@@ -158,6 +158,8 @@ namespace BraroRix {
             // colAmount
             // 
             this.colAmount.Caption = "Tutar";
+            this.colAmount.DisplayFormat.FormatString = "{0:n2} TL";
+            this.colAmount.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
             this.colAmount.FieldName = "Alacak";
             this.colAmount.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
             new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Alacak", "Toplam={0:n2}")});
