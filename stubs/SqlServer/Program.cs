@@ -81,7 +81,6 @@ static class Db
                     case null or DBNull: raw.sqlite3_bind_null(st, i); break;
                     case long x: raw.sqlite3_bind_int64(st, i, x); break;
                     case double x: raw.sqlite3_bind_double(st, i, x); break;
-                    case byte[] x: raw.sqlite3_bind_blob(st, i, x); break;
                     default: raw.sqlite3_bind_text(st, i, Convert.ToString(v, CultureInfo.InvariantCulture)); break;
                 }
             }
@@ -97,7 +96,6 @@ static class Db
                         raw.SQLITE_INTEGER => raw.sqlite3_column_int64(st, i),
                         raw.SQLITE_FLOAT => raw.sqlite3_column_double(st, i),
                         raw.SQLITE_TEXT => raw.sqlite3_column_text(st, i).utf8_to_string(),
-                        raw.SQLITE_BLOB => raw.sqlite3_column_blob(st, i).ToArray(),
                         _ => null
                     };
                 r.Rows.Add(row);
@@ -114,7 +112,7 @@ static class Db
     {
         var cols = Exec($"PRAGMA table_info(\"{table}\")", null).Rows.Select(r => (n: (string)r[1], t: Sql.BaseType((string)r[2]))).ToList();
         string F(string t) => t == "date" ? "%Y-%m-%d 00:00:00.000" : t == "time" ? "%H:%M:%f" : "%Y-%m-%d %H:%M:%f";
-        var dc = cols.Where(c => c.t is "date" or "datetime" or "smalldatetime" or "datetime2" or "time").ToList();
+        var dc = cols.Where(c => c.t is "date" or "datetime" or "time").ToList();
         foreach (var k in new[] { "i", "u" }) RunSql($"DROP TRIGGER IF EXISTS \"__d{k}_{table}\"");
         if (dc.Count == 0) return;
         var set = string.Join(", ", dc.Select(c => $"\"{c.n}\" = CASE WHEN typeof(\"{c.n}\")='text' THEN coalesce(strftime('{F(c.t)}', \"{c.n}\"), \"{c.n}\") ELSE \"{c.n}\" END"));
@@ -130,17 +128,11 @@ static class Fn
     public static string Tm(TimeSpan t) => new DateTime(t.Ticks % TimeSpan.TicksPerDay).ToString("HH:mm:ss.fff", Inv);
     static readonly Regex DateRx = new(@"^\d{4}-\d\d-\d\d[ T]\d\d:\d\d:\d\d(\.\d+)?$|^\d{4}-\d\d-\d\d$");
     public static bool IsDate(object v) => v is string s && DateRx.IsMatch(s);
-    public static bool TryDate(object v, out DateTime d)
-    {
-        d = default;
-        if (v is long or double) { d = new DateTime(1900, 1, 1).AddDays(Convert.ToDouble(v)); return true; }
-        return v is string s && DateTime.TryParse(s, Inv, DateTimeStyles.None, out d);
-    }
-    static DateTime D(object v) => TryDate(v, out var d) ? d : throw new SqlErr(241, "Conversion failed when converting date and/or time from character string.");
+    static DateTime D(object v) => v is string s && DateTime.TryParse(s, Inv, DateTimeStyles.None, out var d) ? d : throw new SqlErr(241, "Conversion failed when converting date and/or time from character string.");
     static bool Null(object v) => v is null or DBNull;
     static object Num(object v, string to = "int")
     {
-        if (v is not string s) return v is bool b ? (b ? 1L : 0L) : v;
+        if (v is not string s) return v;
         if (long.TryParse(s.Trim(), NumberStyles.Integer, Inv, out var l)) return l;
         if (double.TryParse(s.Trim(), NumberStyles.Float, Inv, out var x)) return x;
         throw new SqlErr(245, $"Conversion failed when converting the nvarchar value '{s}' to data type {to}.");
@@ -150,85 +142,22 @@ static class Fn
     {
         if (Null(a) || Null(b)) return null;
         if (a is string sa && b is string sb) return sa + sb;
-        if (IsDate(a) && b is not string) return Dt(D(a).AddDays(Convert.ToDouble(b)));
         a = Num(a); b = Num(b);
         if (a is long x && b is long y) return x + y;
         return Convert.ToDouble(a) + Convert.ToDouble(b);
     }
 
-    public static object Cast(object v, string type, object style)
+    public static object Cast(object v, string type)
     {
         if (Null(v)) return null;
         var bt = Sql.BaseType(type);
         switch (bt)
         {
-            case "int" or "bigint" or "smallint" or "tinyint":
+            case "int":
                 var n = Num(v, bt); return n is double x ? (long)Math.Truncate(x) : n;
-            case "bit": return Convert.ToDouble(Num(v, bt)) != 0 ? 1L : 0L;
-            case "float" or "real" or "money" or "smallmoney" or "decimal" or "numeric":
-                var f = Convert.ToDouble(Num(v, bt)); var m = Regex.Match(type, @",\s*(\d+)");
-                if (bt is "decimal" or "numeric") f = Math.Round(f, m.Success ? int.Parse(m.Groups[1].Value) : 0, MidpointRounding.AwayFromZero);
-                return f;
             case "date": return Dt(D(v).Date);
-            case "datetime" or "smalldatetime" or "datetime2": return Dt(D(v));
-            case "time": return Tm(D(v).TimeOfDay);
         }
-        string s;
-        if (IsDate(v) && !Null(style))
-        {
-            var d = D(v);
-            s = Convert.ToInt32(style) switch
-            {
-                101 => d.ToString("MM/dd/yyyy", Inv), 102 => d.ToString("yyyy.MM.dd", Inv), 103 => d.ToString("dd/MM/yyyy", Inv),
-                104 => d.ToString("dd.MM.yyyy", Inv), 105 => d.ToString("dd-MM-yyyy", Inv), 108 => d.ToString("HH:mm:ss", Inv),
-                112 => d.ToString("yyyyMMdd", Inv), 120 => d.ToString("yyyy-MM-dd HH:mm:ss", Inv), 23 => d.ToString("yyyy-MM-dd", Inv),
-                _ => Dt(d)
-            };
-        }
-        else s = v is double x ? x.ToString("R", Inv) : Convert.ToString(v, Inv);
-        var len = Regex.Match(type, @"\((\d+)\)");
-        return len.Success && s.Length > int.Parse(len.Groups[1].Value) ? s[..int.Parse(len.Groups[1].Value)] : s;
-    }
-
-    static string Part(string p) => p switch
-    {
-        "yy" or "yyyy" or "year" => "year", "qq" or "q" or "quarter" => "quarter", "mm" or "m" or "month" => "month",
-        "dy" or "y" or "dayofyear" => "dayofyear", "dd" or "d" or "day" => "day", "wk" or "ww" or "week" => "week", "dw" or "w" or "weekday" => "weekday",
-        "hh" or "hour" => "hour", "mi" or "n" or "minute" => "minute", "ss" or "s" or "second" => "second", _ => "millisecond"
-    };
-    static object DateAdd(string p, object n, object d)
-    {
-        if (Null(n) || Null(d)) return null;
-        var x = D(d); int k = Convert.ToInt32(Num(n));
-        return Dt(Part(p) switch
-        {
-            "year" => x.AddYears(k), "quarter" => x.AddMonths(3 * k), "month" => x.AddMonths(k), "week" => x.AddDays(7 * k),
-            "hour" => x.AddHours(k), "minute" => x.AddMinutes(k), "second" => x.AddSeconds(k), "millisecond" => x.AddMilliseconds(k), _ => x.AddDays(k)
-        });
-    }
-    static object DateDiff(string p, object a, object b)
-    {
-        if (Null(a) || Null(b)) return null;
-        DateTime x = D(a), y = D(b);
-        return Part(p) switch
-        {
-            "year" => (long)(y.Year - x.Year), "quarter" => (long)((y.Year - x.Year) * 4 + (y.Month - 1) / 3 - (x.Month - 1) / 3),
-            "month" => (long)((y.Year - x.Year) * 12 + y.Month - x.Month), "week" => (long)((y.Date.AddDays(-(int)y.DayOfWeek) - x.Date.AddDays(-(int)x.DayOfWeek)).Days / 7),
-            "hour" => (long)(y.Date.AddHours(y.Hour) - x.Date.AddHours(x.Hour)).TotalHours,
-            "minute" => (long)Math.Floor(y.Ticks / 600000000.0) - (long)Math.Floor(x.Ticks / 600000000.0),
-            "second" => (long)(y.Ticks / 10000000) - (x.Ticks / 10000000), "millisecond" => (long)(y - x).TotalMilliseconds,
-            _ => (long)(y.Date - x.Date).Days
-        };
-    }
-    static object DatePart(string p, object d)
-    {
-        if (Null(d)) return null;
-        var x = D(d);
-        return (long)(Part(p) switch
-        {
-            "year" => x.Year, "quarter" => (x.Month + 2) / 3, "month" => x.Month, "dayofyear" => x.DayOfYear, "week" => Inv.Calendar.GetWeekOfYear(x, CalendarWeekRule.FirstDay, DayOfWeek.Sunday),
-            "weekday" => (int)x.DayOfWeek + 1, "hour" => x.Hour, "minute" => x.Minute, "second" => x.Second, "millisecond" => x.Millisecond, _ => x.Day
-        });
+        return v;
     }
 
     public static int Compare(string a, string b) => string.Compare(a.TrimEnd(' '), b.TrimEnd(' '), Tr, CompareOptions.IgnoreCase | CompareOptions.IgnoreKanaType | CompareOptions.IgnoreWidth);
@@ -237,18 +166,7 @@ static class Fn
     {
         c.CreateCollation("TR", Compare);
         c.CreateFunction<object, object, object>("tsql_add", Add);
-        c.CreateFunction<object, string, object>("tsql_cast", (v, t) => Cast(v, t, null));
-        c.CreateFunction<object, string, object, object>("tsql_cast", Cast);
-        c.CreateFunction<string, object, object, object>("tsql_dateadd", DateAdd);
-        c.CreateFunction<string, object, object, object>("tsql_datediff", DateDiff);
-        c.CreateFunction<string, object, object>("tsql_datepart", DatePart);
+        c.CreateFunction<object, string, object>("tsql_cast", Cast);
         c.CreateFunction("getdate", () => Dt(DateTime.Now));
-        c.CreateFunction<object, object>("year", d => DatePart("year", d));
-        c.CreateFunction<object, object>("month", d => DatePart("month", d));
-        c.CreateFunction<object, object>("day", d => DatePart("day", d));
-        c.CreateFunction<object, object>("len", s => Null(s) ? null : (long)Convert.ToString(s, Inv).TrimEnd(' ').Length);
-        c.CreateFunction<object, object, object>("charindex", (a, b) => Null(a) || Null(b) ? null : (long)Convert.ToString(b, Inv).IndexOf(Convert.ToString(a, Inv), StringComparison.OrdinalIgnoreCase) + 1);
-        c.CreateFunction<object, object, object>("tsql_left", (s, n) => Null(s) || Null(n) ? null : new string(Convert.ToString(s, Inv).Take(Convert.ToInt32(n)).ToArray()));
-        c.CreateFunction<object, object, object>("tsql_right", (s, n) => { if (Null(s) || Null(n)) return null; var x = Convert.ToString(s, Inv); return x[Math.Max(0, x.Length - Convert.ToInt32(n))..]; });
     }
 }

@@ -89,7 +89,7 @@ static class Sql
         return b.ToString();
     }
 
-    public static readonly string[] Starters = { "SELECT", "INSERT", "UPDATE", "DELETE", "CREATE", "ALTER", "DROP", "EXEC", "EXECUTE", "SET", "DECLARE", "TRUNCATE", "PRINT", "USE", "BEGIN", "COMMIT", "ROLLBACK", "IF" };
+    public static readonly string[] Starters = { "SELECT", "INSERT", "UPDATE", "DELETE", "CREATE", "EXECUTE" };
 
     // one batch -> statements (T-SQL needs no ';' between them)
     public static List<List<Tok>> Split(List<Tok> tree)
@@ -97,17 +97,9 @@ static class Sql
         var r = new List<List<Tok>>(); var cur = new List<Tok>();
         foreach (var t in tree)
         {
-            if (cur.Count > 0 && Is(cur[0], "CREATE", "ALTER") && cur.Count > 1 && Is(cur[1], "PROC", "PROCEDURE", "VIEW", "TRIGGER", "FUNCTION")) { cur.Add(t); continue; }
+            if (cur.Count > 1 && Is(cur[0], "CREATE") && Is(cur[1], "PROCEDURE")) { cur.Add(t); continue; }
             if (t.K == 'o' && t.T == ";") { if (cur.Count > 0) r.Add(cur); cur = new(); continue; }
-            if (cur.Count > 0 && t.K == 'w' && Starters.Any(x => Ic(x, t.T)))
-            {
-                var prev = cur[^1]; bool start = !Is(prev, "ON", "UNION", "ALL", "EXCEPT", "INTERSECT", "FOR") && !(prev.K == 'o' && prev.T == ".");
-                if (Is(t, "SET") && Is(cur[0], "UPDATE") && !cur.Skip(1).Any(x => Is(x, "SET"))) start = false;
-                if (Is(t, "SELECT") && Is(cur[0], "INSERT") && !cur.Any(x => Is(x, "VALUES", "SELECT"))) start = false;
-                if (Is(t, "SELECT") && Is(cur[0], "WITH")) start = false;
-                if (Is(cur[0], "BEGIN", "COMMIT", "ROLLBACK") && cur.Count == 1) start = false;
-                if (start) { r.Add(cur); cur = new(); }
-            }
+            if (cur.Count > 0 && t.K == 'w' && Starters.Any(x => Ic(x, t.T)) && !Is(cur[^1], "ALL")) { r.Add(cur); cur = new(); }
             cur.Add(t);
         }
         if (cur.Count > 0) r.Add(cur);
@@ -121,71 +113,37 @@ static class Sql
         return r;
     }
 
-    static readonly Regex DateLit = new(@"^\d{4}-\d\d-\d\d( \d\d:\d\d(:\d\d(\.\d+)?)?)?$");
-    static string NormDate(string s) => DateLit.IsMatch(s) && DateTime.TryParse(s, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out var d) ? Fn.Dt(d) : s;
-
     // T-SQL expression/statement tokens -> SQLite tokens
     public static List<Tok> Rw(List<Tok> L)
     {
-        var o = new List<Tok>(); string limit = null;
+        var o = new List<Tok>(); Tok limit = null;
         for (int i = 0; i < L.Count; i++)
         {
             var t = L[i]; var nx = i + 1 < L.Count ? L[i + 1] : null;
             if (t.K == 'g') { o.Add(G(Rw(t.Kids), t.Sp)); continue; }
-            if ((t.K == 'w' || t.K == 'q') && Ic(t.T, "dbo") && nx?.K == 'o' && nx.T == "." && i + 2 < L.Count) { L[i + 2].Sp = t.Sp; i++; continue; }
-            if (t.K == 's') { o.Add(o.Count > 0 && Is(o[^1], "AS") ? new Tok('q', t.T, t.Sp) : new Tok('s', NormDate(t.T), t.Sp)); continue; }
-            if (t.K == 'p')
-            {
-                var n = t.T.ToLowerInvariant();
-                if (n == "@@rowcount") { o.Add(new Tok('w', "changes", t.Sp)); o.Add(G(new(), false)); continue; }
-                o.Add(new Tok('p', n == "@@identity" ? "@__scope_identity" : n, t.Sp)); continue;
-            }
+            if (Is(t, "dbo") && nx?.K == 'o' && nx.T == "." && i + 2 < L.Count) { L[i + 2].Sp = t.Sp; i++; continue; }
+            if (t.K == 's') { o.Add(o.Count > 0 && Is(o[^1], "AS") ? new Tok('q', t.T, t.Sp) : t); continue; }
+            if (t.K == 'p') { o.Add(new Tok('p', t.T.ToLowerInvariant(), t.Sp)); continue; }
             if (t.K == 'w')
             {
                 var u = t.T.ToUpperInvariant();
                 if (nx?.K == 'g')
                 {
-                    string f = u switch { "ISNULL" => "ifnull", "SUBSTRING" => "substr", "LEFT" => "tsql_left", "RIGHT" => "tsql_right", "SYSDATETIME" => "getdate", _ => null };
-                    if (f != null) { o.Add(new Tok('w', f, t.Sp)); continue; }
+                    if (u == "ISNULL") { o.Add(new Tok('w', "ifnull", t.Sp)); continue; }
                     if (u == "SCOPE_IDENTITY") { o.Add(new Tok('p', "@__scope_identity", t.Sp)); i++; continue; }
                     if (u == "CAST")
                     {
                         var k = Rw(nx.Kids); int a = k.FindLastIndex(x => Is(x, "AS"));
                         if (a > 0) { o.Add(new Tok('w', "tsql_cast", t.Sp)); o.Add(G(k.Take(a).Append(O(",")).Append(S(Emit(k.Skip(a + 1)))).ToList(), false)); i++; continue; }
                     }
-                    if (u == "CONVERT")
-                    {
-                        var p = SplitComma(Rw(nx.Kids));
-                        var args = new List<Tok>(p[1]); args.Add(O(",")); args.Add(S(Emit(p[0])));
-                        if (p.Count > 2) { args.Add(O(",")); args.AddRange(p[2]); }
-                        o.Add(new Tok('w', "tsql_cast", t.Sp)); o.Add(G(args, false)); i++; continue;
-                    }
-                    if (u is "DATEADD" or "DATEDIFF" or "DATEPART")
-                    {
-                        var p = SplitComma(Rw(nx.Kids)); var args = new List<Tok> { S(Emit(p[0]).ToLowerInvariant()) };
-                        foreach (var x in p.Skip(1)) { args.Add(O(",")); args.AddRange(x); }
-                        o.Add(new Tok('w', "tsql_" + u.ToLowerInvariant(), t.Sp)); o.Add(G(args, false)); i++; continue;
-                    }
                 }
-                if (u == "CURRENT_TIMESTAMP") { o.Add(new Tok('w', "getdate", t.Sp)); o.Add(G(new(), false)); continue; }
-                if (u == "TOP" && nx != null && o.Count > 0 && Is(o[^1], "SELECT", "DISTINCT", "ALL"))
-                {
-                    limit = nx.K == 'g' ? Emit(Rw(nx.Kids)) : nx.T; i++;
-                    if (Is(i + 1 < L.Count ? L[i + 1] : null, "PERCENT")) i++;
-                    continue;
-                }
+                if (u == "TOP" && nx != null && o.Count > 0 && Is(o[^1], "SELECT")) { limit = nx; i++; continue; }
                 if (u == "DELETE" && o.Count == 0 && nx != null && !Is(nx, "FROM")) { o.Add(t); o.Add(W("FROM")); continue; }
-                if (u == "INSERT" && o.Count == 0 && nx != null && !Is(nx, "INTO")) { o.Add(t); o.Add(W("INTO")); continue; }
-                if (u == "WITH" && nx?.K == 'g' && nx.Kids.Any(x => Is(x, "NOLOCK", "ROWLOCK", "UPDLOCK", "READPAST", "HOLDLOCK"))) { i++; continue; }
             }
             o.Add(t);
         }
         o = FoldAdd(o);
-        if (limit != null)
-        {
-            int at = o.Count > 0 && o[^1].K == 'o' && o[^1].T == ";" ? o.Count - 1 : o.Count;
-            o.InsertRange(at, new[] { W("LIMIT"), new Tok('w', limit) });
-        }
+        if (limit != null) { o.Add(W("LIMIT")); o.Add(limit); }
         return o;
     }
 
@@ -225,28 +183,14 @@ static class Sql
         if (decl == null) return null;
         int p = decl.IndexOf('('); return (p < 0 ? decl : decl[..p]).Trim().ToLowerInvariant();
     }
-    public static bool IsText(string bt) => bt is "nvarchar" or "varchar" or "nchar" or "char" or "text" or "ntext" or "sysname";
+    public static bool IsText(string bt) => bt is "nvarchar" or "varchar";
 
-    // CREATE TABLE / ALTER TABLE ADD column definitions (tokens already through Rw)
-    public static string ColumnDef(List<Tok> d, bool hasIdentity, out bool drop)
+    // CREATE TABLE column definitions (tokens already through Rw)
+    public static string ColumnDef(List<Tok> d)
     {
-        drop = false;
-        if (Is(d[0], "CONSTRAINT", "PRIMARY", "FOREIGN", "UNIQUE", "CHECK", "INDEX"))
-        {
-            if (hasIdentity && d.Any(x => Is(x, "PRIMARY"))) { drop = true; return null; }
-            if (Is(d[0], "INDEX")) { drop = true; return null; }
-            var k = new List<Tok>();
-            for (int i = 0; i < d.Count; i++)
-            {
-                if (Is(d[i], "CLUSTERED", "NONCLUSTERED")) continue;
-                if (Is(d[i], "WITH") || (Is(d[i], "ON") && !Is(i + 1 < d.Count ? d[i + 1] : null, "DELETE", "UPDATE"))) break;
-                k.Add(d[i]);
-            }
-            return Emit(k);
-        }
-        var name = Emit(new[] { new Tok(d[0].K == 's' ? 'q' : d[0].K, d[0].T, false) });
-        int j = 2; string type = d.Count > 1 ? d[1].T : "nvarchar";
-        if (j < d.Count && d[j].K == 'g') { if (!d[j].Kids.Any(x => Is(x, "max"))) type += Emit(new[] { G(d[j].Kids, false) }); j++; }
+        var name = Emit(new[] { new Tok(d[0].K, d[0].T, false) });
+        int j = 2; string type = d[1].T;
+        if (j < d.Count && d[j].K == 'g') type += Emit(new[] { G(d[j++].Kids, false) });
         var b = new StringBuilder(name + " ");
         var rest = new StringBuilder(); bool ident = false;
         for (; j < d.Count; j++)
@@ -254,19 +198,14 @@ static class Sql
             var t = d[j];
             if (Is(t, "IDENTITY")) { ident = true; if (j + 1 < d.Count && d[j + 1].K == 'g') j++; }
             else if (Is(t, "NOT") && Is(j + 1 < d.Count ? d[j + 1] : null, "NULL")) { rest.Append(" NOT NULL"); j++; }
-            else if (Is(t, "NULL", "CLUSTERED", "NONCLUSTERED", "ROWGUIDCOL", "SPARSE")) { }
-            else if (Is(t, "CONSTRAINT", "COLLATE")) j++;
             else if (Is(t, "PRIMARY")) { if (!ident) rest.Append(" PRIMARY KEY"); j++; }
-            else if (Is(t, "UNIQUE")) rest.Append(" UNIQUE");
             else if (Is(t, "DEFAULT") && j + 1 < d.Count)
             {
                 var e = new List<Tok> { d[++j] };
                 if (d[j].K == 'w' && j + 1 < d.Count && d[j + 1].K == 'g') e.Add(d[++j]);
-                else if (d[j].K == 'o' && j + 1 < d.Count) e.Add(d[++j]);
                 var x = Regex.Replace(Emit(e), @"getdate\s*\(\s*\)", "strftime('%Y-%m-%d %H:%M:%f','now','localtime')", RegexOptions.IgnoreCase);
                 rest.Append(" DEFAULT (" + x + ")");
             }
-            else if (Is(t, "REFERENCES", "CHECK")) { rest.Append(" " + Emit(d.Skip(j))); break; }
         }
         if (ident) b.Append("INTEGER PRIMARY KEY AUTOINCREMENT");
         else b.Append(type).Append(rest).Append(IsText(BaseType(type)) ? " COLLATE TR" : "");
@@ -275,36 +214,21 @@ static class Sql
 
     public static string CreateTable(List<Tok> s, out string table)
     {
-        var l = Rw(s.Where(t => t.K != 'o' || t.T != ";").ToList()); int gi = l.FindIndex(t => t.K == 'g');
+        var l = Rw(s); int gi = l.FindIndex(t => t.K == 'g');
         table = l[gi - 1].T;
-        var defs = SplitComma(l[gi].Kids).Where(x => x.Count > 0).ToList();
-        bool hasId = defs.Any(x => x.Any(t => Is(t, "IDENTITY")));
-        var cols = new List<string>();
-        foreach (var d in defs) { var c = ColumnDef(d, hasId, out bool drop); if (!drop) cols.Add(c); }
-        return Emit(l.Take(gi)) + " (" + string.Join(", ", cols) + ")";
+        return Emit(l.Take(gi)) + " (" + string.Join(", ", SplitComma(l[gi].Kids).Select(ColumnDef)) + ")";
     }
 
-    // CREATE PROCEDURE name [(] @p type [= default] [OUTPUT], ... [)] AS body
-    public class Proc { public string Name; public List<(string n, string type, List<Tok> def)> Pars = new(); public List<Tok> Body; }
+    // CREATE PROCEDURE name @p type, ... AS body
+    public class Proc { public string Name; public List<(string n, string type)> Pars = new(); public List<Tok> Body; }
     public static Proc ParseProc(string text)
     {
-        var l = Tree(Lex(text)); int i = 2; var p = new Proc();
-        while (i + 1 < l.Count && l[i + 1].K == 'o' && l[i + 1].T == ".") i += 2;
-        p.Name = l[i++].T;
-        int asAt = l.FindIndex(i, t => Is(t, "AS"));
-        var head = l.Skip(i).Take(asAt - i).ToList();
-        if (head.Count == 1 && head[0].K == 'g') head = head[0].Kids;
-        int w = head.FindIndex(t => Is(t, "WITH")); if (w >= 0) head = head.Take(w).ToList();
-        foreach (var d in SplitComma(head).Where(x => x.Count > 1))
-        {
-            int eq = d.FindIndex(t => t.K == 'o' && t.T == "=");
-            var type = Emit((eq < 0 ? d.Skip(1) : d.Skip(1).Take(eq - 1)).Where(t => !Is(t, "AS")));
-            var def = eq < 0 ? null : d.Skip(eq + 1).Where(t => !Is(t, "OUTPUT", "OUT", "READONLY")).ToList();
-            p.Pars.Add((d[0].T, type, def));
-        }
+        var l = Tree(Lex(text)); var p = new Proc { Name = l[2].T };
+        int asAt = l.FindIndex(3, t => Is(t, "AS"));
+        foreach (var d in SplitComma(l.Skip(3).Take(asAt - 3).ToList()))
+            p.Pars.Add((d[0].T, Emit(d.Skip(1))));
         var body = l.Skip(asAt + 1).ToList();
         while (body.Count > 0 && body[^1].K == 'o' && body[^1].T == ";") body.RemoveAt(body.Count - 1);
-        if (body.Count > 1 && Is(body[0], "BEGIN") && !Is(body[1], "TRAN", "TRANSACTION") && Is(body[^1], "END")) body = body.Skip(1).Take(body.Count - 2).ToList();
         p.Body = body;
         return p;
     }

@@ -48,53 +48,28 @@ class Rd
         try { return Encoding.GetEncoding(lcid == 0 ? 1252 : new CultureInfo(lcid).TextInfo.ANSICodePage); } catch { return Encoding.GetEncoding(1254); }
     }
 
-    // TYPE_INFO + value of an RPC parameter -> what SQLite stores (long, double, string, byte[], null)
+    // TYPE_INFO + value of an RPC parameter -> what SQLite stores (long, double, string, null)
     public object Value()
     {
         byte t = U8(); int len, vl;
         switch (t)
         {
-            case 0x1F: return null;
-            case 0x26: U8(); vl = U8(); return vl switch { 0 => null, 1 => (long)U8(), 2 => (long)(short)U16(), 4 => (long)I32(), _ => I64() };
+            case 0x26: U8(); vl = U8(); return vl switch { 0 => null, 1 => (long)U8(), _ => (long)I32() };
             case 0x68: U8(); vl = U8(); return vl == 0 ? null : U8() != 0 ? 1L : 0L;
-            case 0x6D: U8(); vl = U8(); return vl == 0 ? null : vl == 4 ? BitConverter.ToSingle(Bytes(4)) : BitConverter.ToDouble(Bytes(8));
-            case 0x6E: U8(); vl = U8(); return vl == 0 ? null : Money(vl);
-            case 0x6F: U8(); vl = U8(); return vl == 0 ? null : DateTime(vl);
-            case 0x6A: case 0x6C:
-                {
-                    U8(); U8(); int scale = U8(); vl = U8(); if (vl == 0) return null;
-                    int sign = U8(); var mag = new BigInteger(Bytes(vl - 1), true);
-                    return (double)(sign == 0 ? -mag : mag) / Math.Pow(10, scale);
-                }
+            case 0x6D: U8(); vl = U8(); return vl == 0 ? null : BitConverter.ToDouble(Bytes(8));
+            case 0x6E: U8(); vl = U8(); return vl == 0 ? null : (double)(((long)I32() << 32 | (uint)I32()) / 10000m);
+            case 0x6F: U8(); vl = U8(); return vl == 0 ? null : Fn.Dt(new DateTime(1900, 1, 1).AddDays(I32()).AddMilliseconds(Math.Round((uint)I32() * 10 / 3.0)));
             case 0x28: vl = U8(); return vl == 0 ? null : Fn.Dt(new DateTime(1, 1, 1).AddDays(Le(3)));
             case 0x29: { int sc = U8(); vl = U8(); return vl == 0 ? null : Fn.Tm(new TimeSpan(Le(vl) * (long)Math.Pow(10, 7 - sc))); }
-            case 0x2A: case 0x2B:
+            case 0xE7: case 0xA7:
                 {
-                    int sc = U8(); vl = U8(); if (vl == 0) return null;
-                    var tm = new TimeSpan(Le(vl - (t == 0x2A ? 3 : 5)) * (long)Math.Pow(10, 7 - sc)); var d = new DateTime(1, 1, 1).AddDays(Le(3)) + tm;
-                    if (t == 0x2B) d = d.AddMinutes((short)U16());
-                    return Fn.Dt(d);
-                }
-            case 0x24: U8(); vl = U8(); return vl == 0 ? null : new Guid(Bytes(16)).ToString();
-            case 0xE7: case 0xEF: case 0xA7: case 0xAF:
-                {
-                    len = U16(); var coll = Bytes(5); var enc = t is 0xE7 or 0xEF ? Encoding.Unicode : Enc(coll);
+                    len = U16(); var coll = Bytes(5); var enc = t == 0xE7 ? Encoding.Unicode : Enc(coll);
                     byte[] v; if (len == 0xFFFF) v = Plp(); else { vl = U16(); v = vl == 0xFFFF ? null : Bytes(vl); }
                     return v == null ? null : enc.GetString(v);
                 }
-            case 0x63: case 0x23: case 0x22: // ntext/text/image: a long @stmt comes as ntext
-                {
-                    I32(); var coll = t == 0x22 ? null : Bytes(5); vl = I32(); if (vl == -1) return null;
-                    var v = Bytes(vl); return t == 0x22 ? v : (t == 0x63 ? Encoding.Unicode : Enc(coll)).GetString(v);
-                }
-            case 0xA5: case 0xAD:
-                { len = U16(); if (len == 0xFFFF) return Plp(); vl = U16(); return vl == 0xFFFF ? null : Bytes(vl); }
         }
         throw new SqlErr(8009, $"The incoming tabular data stream (TDS) remote procedure call (RPC) protocol stream is incorrect: type 0x{t:X2} is not supported here.");
     }
-    double Money(int n) => n == 4 ? I32() / 10000.0 : (double)(((long)I32() << 32 | (uint)I32()) / 10000m);
-    string DateTime(int n) => n == 4 ? Fn.Dt(new DateTime(1900, 1, 1).AddDays(U16()).AddMinutes(U16()))
-        : Fn.Dt(new DateTime(1900, 1, 1).AddDays(I32()).AddMilliseconds(Math.Round((uint)I32() * 10 / 3.0)));
 }
 
 record struct Col(string Name, byte T, int Len = 0, int P = 0, int S = 0);
@@ -107,7 +82,7 @@ class Session
     static readonly Encoding Cp1254 = Encoding.GetEncoding(1254);
     static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
     readonly TcpClient c; readonly Stream s; readonly int id = Interlocked.Increment(ref ids);
-    int psize = 4096; bool nocount; object scope; string sp; long txd; W w = new();
+    int psize = 4096; object scope; string sp; long txd; W w = new();
     public string LastError;
 
     public Session(TcpClient c) { this.c = c; s = c?.GetStream(); }
@@ -144,7 +119,7 @@ class Session
                 else if (type == 0x06) Done(0xFD, 0x20, 0, 0);
                 else lock (Db.L)
                     {
-                        if ((status & 0x18) != 0) { if ((status & 0x08) != 0) EndTx(false, false); nocount = false; EnvB(18, Array.Empty<byte>(), Array.Empty<byte>()); }
+                        if ((status & 0x18) != 0) { if ((status & 0x08) != 0) EndTx(false, false); EnvB(18, Array.Empty<byte>(), Array.Empty<byte>()); }
                         try
                         {
                             switch (type)
@@ -255,7 +230,6 @@ class Session
                 var n = r.BStr(); int st = r.U8(); args.Add(new Arg(n.TrimStart('@').ToLowerInvariant(), r.Value(), (st & 2) != 0));
             }
             int more = r.End ? 0 : 1;
-            name = name.Split('.')[^1].Trim('[', ']');
             try
             {
                 if (string.Equals(name, "sp_executesql", StringComparison.OrdinalIgnoreCase))
@@ -286,88 +260,47 @@ class Session
         var rows = Db.Exec("SELECT def FROM __procs WHERE name = @n", _ => name).Rows;
         if (rows.Count == 0) throw new SqlErr(2812, $"Could not find stored procedure '{name}'.");
         var p = Sql.ParseProc((string)rows[0][0]); var vars = new Dictionary<string, object>();
-        foreach (var a in args.Where(a => a.Name != "" && !p.Pars.Any(x => x.n.ToLowerInvariant() == "@" + a.Name)))
+        foreach (var a in args.Where(a => !p.Pars.Any(x => x.n.ToLowerInvariant() == "@" + a.Name)))
             throw new SqlErr(8145, $"@{a.Name} is not a parameter for procedure {p.Name}.");
         for (int i = 0; i < p.Pars.Count; i++)
         {
-            var (pn, type, def) = p.Pars[i];
-            int k = args.FindIndex(a => "@" + a.Name == pn.ToLowerInvariant()); if (k < 0 && i < args.Count && args[i].Name == "") k = i;
-            bool dflt = k < 0 || args[k].Dflt;
-            if (dflt && def == null) throw new SqlErr(201, $"Procedure or function '{p.Name}' expects parameter '{pn}', which was not supplied.");
-            vars[pn[1..].ToLowerInvariant()] = Fn.Cast(dflt ? Eval(def, vars) : args[k].V, type, null);
+            var (pn, type) = p.Pars[i];
+            int k = args.FindIndex(a => "@" + a.Name == pn.ToLowerInvariant());
+            if (k < 0 || args[k].Dflt) throw new SqlErr(201, $"Procedure or function '{p.Name}' expects parameter '{pn}', which was not supplied.");
+            vars[pn[1..].ToLowerInvariant()] = Fn.Cast(args[k].V, type);
         }
-        bool nc = nocount;
-        try { Stmts(p.Body, vars, 0xFF); } finally { nocount = nc; }
+        Stmts(p.Body, vars, 0xFF);
         w.B(0x79); w.I32(0); Done(0xFE, more, 0, 0);
     }
 
     void Exec(List<Tok> st, Dictionary<string, object> vars)
     {
-        int i = 1; if (st.Count > 2 && st[1].K == 'p' && st[2].T == "=") i = 3;
-        string name = st[i].T; while (i + 2 < st.Count && st[i + 1].T == ".") { i += 2; name = st[i].T; }
-        var args = new List<Arg>();
-        foreach (var a in Sql.SplitComma(st.Skip(i + 1).Where(t => !Sql.Is(t, "OUTPUT", "OUT")).ToList()).Where(x => x.Count > 0))
-        {
-            bool named = a.Count > 2 && a[0].K == 'p' && a[1].T == "="; var e = named ? a.Skip(2).ToList() : a;
-            bool dflt = e.Count == 1 && Sql.Is(e[0], "DEFAULT");
-            args.Add(new Arg(named ? a[0].T.TrimStart('@').ToLowerInvariant() : "", dflt ? null : Eval(e, vars), dflt));
-        }
-        Proc(name, args, 1);
+        var args = Sql.SplitComma(st.Skip(2).ToList()).Select(a => new Arg(a[0].T.TrimStart('@').ToLowerInvariant(), Eval(a.Skip(2), vars), false)).ToList();
+        Proc(st[1].T, args, 1);
     }
 
     void Stmts(List<Tok> tree, Dictionary<string, object> vars, byte done)
     {
-        bool first = done == 0xFD;
         foreach (var st in Sql.Split(tree))
         {
             string k = st[0].K == 'w' ? st[0].T.ToUpperInvariant() : ""; var a1 = st.Count > 1 ? st[1] : null;
-            if (first && st[0].K is 'w' or 'q' && !Sql.Starters.Contains(k) && k != "WITH" && Db.Exec("SELECT 1 FROM __procs WHERE name = @n", _ => st[0].T).Rows.Count > 0)
-                k = "EXEC"; // a batch may start with a procedure's name alone
-            first = false;
-            bool proc = Sql.Is(a1, "PROC", "PROCEDURE");
             switch (k)
             {
-                case "SET":
-                    if (Sql.Is(a1, "NOCOUNT")) nocount = Sql.Is(st[2], "ON");
-                    else if (a1?.K == 'p' && st.Count > 3) vars[a1.T[1..].ToLowerInvariant()] = Eval(st.Skip(3), vars);
-                    continue;
-                case "DECLARE":
-                    foreach (var d in Sql.SplitComma(st.Skip(1).ToList()).Where(x => x.Count > 0))
-                    {
-                        int eq = d.FindIndex(t => t.T == "=");
-                        var type = string.Join(" ", d.Skip(1).Take(eq < 0 ? d.Count : eq - 1).Where(t => !Sql.Is(t, "AS")).Select(t => Sql.Emit(new[] { t })));
-                        vars[d[0].T[1..].ToLowerInvariant()] = eq < 0 ? null : Fn.Cast(Eval(d.Skip(eq + 1), vars), type, null);
-                    }
-                    continue;
-                case "USE": case "PRINT": continue;
-                case "BEGIN": if (Sql.Is(a1, "TRAN", "TRANSACTION")) BeginTx(); continue;
-                case "COMMIT": case "ROLLBACK": EndTx(k == "COMMIT"); continue;
-                case "EXEC": case "EXECUTE": Exec(Sql.Is(st[0], "EXEC", "EXECUTE") ? st : st.Prepend(st[0]).ToList(), vars); continue;
-                case "CREATE" or "ALTER" when proc:
+                case "EXECUTE": Exec(st, vars); continue;
+                case "CREATE" when Sql.Is(a1, "PROCEDURE"):
                     var pd = Sql.Emit(st); var p = Sql.ParseProc(pd);
                     Db.Exec("INSERT OR REPLACE INTO __procs(name, def) VALUES(@n, @d)", n => n == "n" ? p.Name : pd);
                     Done(done, 1, 0, 0); continue;
-                case "DROP" when proc:
-                    Db.Exec("DELETE FROM __procs WHERE name = @n", _ => st[^1].T); Done(done, 1, 0, 0); continue;
-                case "CREATE" when Sql.Is(a1, "DATABASE"): continue;
                 case "CREATE" when Sql.Is(a1, "TABLE"):
                     Db.RunSql(Sql.CreateTable(st, out var tb)); Db.DateTriggers(tb); Done(done, 1, 0, 0); continue;
-                case "ALTER" when Sql.Is(a1, "TABLE"):
-                    var at = Sql.Rw(st); int ad = at.FindIndex(t => Sql.Is(t, "ADD"));
-                    if (ad > 0 && !Sql.Is(at[ad + 1], "CONSTRAINT", "FOREIGN", "PRIMARY", "UNIQUE", "CHECK", "DEFAULT"))
-                        foreach (var cd in Sql.SplitComma(at.Skip(ad + 1).ToList()))
-                            Db.RunSql($"ALTER TABLE \"{at[2].T}\" ADD COLUMN " + Sql.ColumnDef(cd, false, out _));
-                    Db.DateTriggers(at[2].T); Done(done, 1, 0, 0); continue;
             }
             var r = Db.Exec(Sql.Emit(Sql.Rw(st)), Lookup(vars));
-            int cnt = nocount ? 0 : 0x10;
-            if (r.Names.Length > 0) { Result(r); Done(done, 1 | cnt, 0xC1, r.Rows.Count); }
-            else if (k is "INSERT" or "UPDATE" or "DELETE")
+            if (r.Names.Length > 0) { Result(r); Done(done, 0x11, 0xC1, r.Rows.Count); }
+            else
             {
                 if (k == "INSERT" && r.Changes > 0) scope = Db.LastId;
-                Done(done, 1 | cnt, k == "INSERT" ? 0xC3 : k == "DELETE" ? 0xC4 : 0xC5, r.Changes);
+                Done(done, 0x11, k == "INSERT" ? 0xC3 : k == "DELETE" ? 0xC4 : 0xC5, r.Changes);
             }
-            else Done(done, 1, 0, 0);
         }
     }
 
@@ -379,28 +312,20 @@ class Session
         switch (bt)
         {
             case "int" or "integer": return new Col(name, 0x26, 4);
-            case "bigint": return new Col(name, 0x26, 8);
-            case "smallint": return new Col(name, 0x26, 2);
             case "tinyint": return new Col(name, 0x26, 1);
             case "bit": return new Col(name, 0x68, 1);
-            case "float" or "double": return new Col(name, 0x6D, 8);
-            case "real": return new Col(name, 0x6D, 4);
-            case "money" or "smallmoney": return new Col(name, 0x6E, 8);
-            case "decimal" or "numeric":
-                var m = Regex.Match(decl, @"\((\d+)\s*(?:,\s*(\d+))?"); int p = m.Success ? int.Parse(m.Groups[1].Value) : 18;
-                return new Col(name, 0x6A, p <= 9 ? 5 : p <= 19 ? 9 : p <= 28 ? 13 : 17, p, m.Groups[2].Success ? int.Parse(m.Groups[2].Value) : 0);
+            case "float": return new Col(name, 0x6D, 8);
+            case "money": return new Col(name, 0x6E, 8);
             case "date": return new Col(name, 0x28);
             case "time": return new Col(name, 0x29);
-            case "datetime" or "smalldatetime": return new Col(name, 0x6F, 8);
-            case "datetime2": return new Col(name, 0x2A);
-            case "varchar" or "char" or "text": return new Col(name, 0xA7);
+            case "datetime": return new Col(name, 0x6F, 8);
+            case "varchar": return new Col(name, 0xA7);
+            case "nvarchar": return new Col(name, 0xE7);
         }
-        if (Sql.IsText(bt)) return new Col(name, 0xE7);
         var vals = rows.Select(r => r[i]).Where(v => v != null).ToList();
         if (vals.Count == 0) return new Col(name, 0x26, 4);
         if (vals.All(Fn.IsDate)) return new Col(name, 0x6F, 8);
         if (vals.Any(v => v is string)) return new Col(name, 0xE7);
-        if (vals.Any(v => v is byte[])) return new Col(name, 0xA5);
         if (vals.Any(v => v is double)) return new Col(name, 0x6D, 8);
         return vals.All(v => (long)v is >= int.MinValue and <= int.MaxValue) ? new Col(name, 0x26, 4) : new Col(name, 0x26, 8);
     }
@@ -416,9 +341,8 @@ class Session
             {
                 case 0x26 or 0x68 or 0x6D or 0x6E or 0x6F: w.B(c.Len); break;
                 case 0x6A: w.B(c.Len); w.B(c.P); w.B(c.S); break;
-                case 0x29 or 0x2A: w.B(7); break;
+                case 0x29: w.B(7); break;
                 case 0xE7 or 0xA7: w.U16(8000); w.Write(Coll); break;
-                case 0xA5: w.U16(8000); break;
             }
             w.BStr(c.Name);
         }
@@ -428,8 +352,8 @@ class Session
             for (int i = 0; i < cols.Length; i++)
             {
                 byte[] v; try { v = row[i] == null ? null : Val(cols[i], row[i]); } catch (Exception e) when (e is FormatException or OverflowException or InvalidCastException) { v = null; }
-                if (v == null) { if (cols[i].T is 0xE7 or 0xA7 or 0xA5) w.U16(0xFFFF); else w.B(0); }
-                else { if (cols[i].T is 0xE7 or 0xA7 or 0xA5) w.U16(v.Length); else w.B(v.Length); w.Write(v); }
+                if (v == null) { if (cols[i].T is 0xE7 or 0xA7) w.U16(0xFFFF); else w.B(0); }
+                else { if (cols[i].T is 0xE7 or 0xA7) w.U16(v.Length); else w.B(v.Length); w.Write(v); }
             }
         }
     }
@@ -447,7 +371,7 @@ class Session
         {
             case 0x26: return Le(L(v), c.Len);
             case 0x68: return new[] { (byte)(L(v) != 0 ? 1 : 0) };
-            case 0x6D: return c.Len == 4 ? BitConverter.GetBytes((float)F(v)) : BitConverter.GetBytes(F(v));
+            case 0x6D: return BitConverter.GetBytes(F(v));
             case 0x6E: { long x = (long)Math.Round((decimal)F(v) * 10000m); return BitConverter.GetBytes((int)(x >> 32)).Concat(BitConverter.GetBytes((int)x)).ToArray(); }
             case 0x6A:
                 {
@@ -457,15 +381,13 @@ class Session
                 }
             case 0x28: return Le((D(v).Date - DateTime.MinValue).Days, 3);
             case 0x29: return Le(T(v).Ticks, 5);
-            case 0x2A: { var d = D(v); return Le(d.TimeOfDay.Ticks, 5).Concat(Le((d.Date - DateTime.MinValue).Days, 3)).ToArray(); }
             case 0x6F:
                 {
                     var d = D(v); var ticks = (long)Math.Round(d.TimeOfDay.TotalMilliseconds * 0.3);
                     return BitConverter.GetBytes((d.Date - new DateTime(1900, 1, 1)).Days).Concat(BitConverter.GetBytes((uint)ticks)).ToArray();
                 }
-            case 0xA5: return v as byte[] ?? Encoding.UTF8.GetBytes(Convert.ToString(v, Inv));
         }
-        var str = v is double dd ? dd.ToString("R", Inv) : v is byte[] bb ? Convert.ToBase64String(bb) : Convert.ToString(v, Inv);
+        var str = v is double dd ? dd.ToString("R", Inv) : Convert.ToString(v, Inv);
         return c.T == 0xA7 ? Cp1254.GetBytes(str) : Encoding.Unicode.GetBytes(str);
     }
 }
