@@ -155,6 +155,12 @@ namespace DevExpress.XtraEditors
             if (!filling && SelectedIndex >= 0) EditValue = ValueOf(rows[SelectedIndex]);
         }
 
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (e.KeyData == (Keys.Control | Keys.Delete) || e.KeyData == (Keys.Control | Keys.D0)) { EditValue = null; e.Handled = true; }
+            base.OnKeyDown(e);
+        }
+
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
             e.DrawBackground();
