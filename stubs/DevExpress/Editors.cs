@@ -88,6 +88,21 @@ namespace DevExpress.XtraEditors
             if (empty) Picked();
         }
 
+        /// <summary>A digit typed into the empty box starts a date at its first part (the format change recreates
+        /// the handle, so the focus is put back); a separator ("." in d.MM.yyyy) moves to the next part.</summary>
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            bool start = empty && char.IsDigit(e.KeyChar);
+            if (start)
+            {
+                Value = new DateTime(2000, 1, 1); // a 31-day month of a leap year: any day typed first fits
+                Picked();
+                Focus();
+            }
+            if (start || char.IsPunctuation(e.KeyChar)) OnKeyDown(new KeyEventArgs(Keys.Right));
+            base.OnKeyPress(e);
+        }
+
         void Picked()
         {
             empty = false;
