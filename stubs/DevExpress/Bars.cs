@@ -22,7 +22,7 @@ namespace DevExpress.XtraBars
 
 namespace DevExpress.XtraBars.Ribbon
 {
-    public enum PaintStyle { Default, Classic }
+    public enum PaintStyle { Classic }
 
     public class RadialMenu : Component
     {

@@ -37,12 +37,7 @@ namespace DevExpress.XtraEditors
 
     public class MemoEdit : TextEdit
     {
-        public MemoEdit()
-        {
-            Multiline = true; AcceptsReturn = true; ScrollBars = ScrollBars.Vertical;
-            Properties = new RepositoryItemMemoEdit { Owner = this };
-        }
-        public new RepositoryItemMemoEdit Properties { get; }
+        public MemoEdit() { Multiline = true; AcceptsReturn = true; ScrollBars = ScrollBars.Vertical; }
     }
 
     /// <summary>EditValue is a DateTime, or null while the box is empty.</summary>
@@ -73,8 +68,6 @@ namespace DevExpress.XtraEditors
                 setting = false;
             }
         }
-
-        public override string Text { get => empty ? "" : base.Text; set => base.Text = value; }
 
         protected override void OnValueChanged(EventArgs e)
         {
@@ -143,7 +136,7 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        object ValueOf(object row) => Properties.ValueMember == "" ? row : ListSource.Value(row, Properties.ValueMember);
+        object ValueOf(object row) => ListSource.Value(row, Properties.ValueMember);
 
         void Fill()
         {
@@ -151,7 +144,7 @@ namespace DevExpress.XtraEditors
             rows = ListSource.Rows(Properties.DataSource);
             Items.Clear();
             foreach (var r in rows)
-                Items.Add(Properties.DisplayMember == "" ? Convert.ToString(r) : Convert.ToString(ListSource.Value(r, Properties.DisplayMember)));
+                Items.Add(Convert.ToString(ListSource.Value(r, Properties.DisplayMember)));
             filling = false;
             ShowValue();
         }
@@ -265,28 +258,8 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
     }
 
-    /// <summary>A panel with its Text as a caption bar on top (while ShowCaption).</summary>
     public class GroupControl : PanelControl
     {
-        bool showCaption = true;
-        public GroupControl() { Padding = new Padding(2, 22, 2, 2); }
-
-        public bool ShowCaption
-        {
-            get => showCaption;
-            set { showCaption = value; Padding = new Padding(2, value ? 22 : 2, 2, 2); Invalidate(); }
-        }
-
-        protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); Invalidate(); }
-
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            base.OnPaint(e);
-            if (!showCaption) return;
-            e.Graphics.FillRectangle(SystemBrushes.Control, 0, 0, Width, 20);
-            using (Font bold = new Font(Font, FontStyle.Bold))
-                TextRenderer.DrawText(e.Graphics, Text, bold, new Rectangle(4, 0, Width - 8, 20), ForeColor,
-                    TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
-        }
+        public bool ShowCaption { get; set; }
     }
 }

@@ -124,14 +124,13 @@ namespace DevExpress.XtraGrid.Columns
         internal GridColumnCollection(GridView view) { this.view = view; }
         public void AddRange(IEnumerable<GridColumn> columns) { foreach (var c in columns) Add(c); }
         protected override void InsertItem(int index, GridColumn item) { base.InsertItem(index, item); item.View = view; view.Fill(); }
-        protected override void RemoveItem(int index) { this[index].View = null; base.RemoveItem(index); view.Fill(); }
     }
 }
 
 namespace DevExpress.XtraGrid.Views.Base
 {
-    public enum ShowFilterPanelMode { Default, ShowAlways, Never }
-    public enum ScrollVisibility { Auto, Always, Never }
+    public enum ShowFilterPanelMode { Never }
+    public enum ScrollVisibility { Auto }
 
     public abstract class BaseView : Component, ISupportInitialize
     {
@@ -165,11 +164,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
 
-    public class RowClickEventArgs : MouseEventArgs
-    {
-        public RowClickEventArgs(MouseEventArgs e, int rowHandle) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; }
-        public int RowHandle { get; }
-    }
+    public class RowClickEventArgs : EventArgs { }
 
     public class GridOptionsView
     {
@@ -225,7 +220,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 if (e.RowIndex < 0) return;
                 focused = e.RowIndex;
-                RowClick?.Invoke(this, new RowClickEventArgs(e, e.RowIndex));
+                RowClick?.Invoke(this, new RowClickEventArgs());
             };
             g.CellContentClick += (s, e) =>
             {
@@ -245,16 +240,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal override void Bind()
         {
             if (GridControl == null) return;
-            object source = GridControl.DataSource;
-            Rows = ListSource.Rows(source);
+            Rows = ListSource.Rows(GridControl.DataSource);
             focused = Rows.Count > 0 ? 0 : -1;
-            if (Columns.Count == 0 && source != null)
-            {
-                filling = true;
-                foreach (PropertyDescriptor p in ListSource.Fields(source, Rows))
-                    Columns.Add(new GridColumn { FieldName = p.Name, Caption = p.Name, Visible = true });
-                filling = false;
-            }
             Fill();
         }
 
@@ -307,7 +294,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         object SummaryValue(GridSummaryItem s, GridColumn c)
         {
             if (s.SummaryType == SummaryItemType.Count) return Rows.Count;
-            if (s.SummaryType != SummaryItemType.Sum) return null;
             decimal total = 0;
             foreach (var r in Rows)
             {

@@ -14,8 +14,8 @@ using DevExpress.XtraPrinting;
 
 namespace DevExpress.XtraPrinting
 {
-    public enum BrickAlignment { None, Near, Center, Far }
-    public enum PageInfo { None, Number, NumberOfTotal }
+    public enum BrickAlignment { None, Center }
+    public enum PageInfo { NumberOfTotal }
 
     public delegate void CreateAreaEventHandler(object sender, CreateAreaEventArgs e);
 
@@ -48,14 +48,13 @@ namespace DevExpress.XtraPrinting
         internal void Draw(Graphics g, float x, float y, float width, int page, int pages)
         {
             var r = Rect;
-            r.Offset(Alignment == BrickAlignment.Center ? x + (width - r.Width) / 2 - r.X
-                : Alignment == BrickAlignment.Far ? x + width - r.Width - r.X : x, y);
+            r.Offset(Alignment == BrickAlignment.Center ? x + (width - r.Width) / 2 - r.X : x, y);
             if (BackColor.A > 0) using (var b = new SolidBrush(BackColor)) g.FillRectangle(b, r);
             if (BorderWidth > 0 && BorderColor.A > 0) using (var p = new Pen(BorderColor, BorderWidth)) g.DrawRectangle(p, r.X, r.Y, r.Width, r.Height);
             string text;
             try { text = string.Format(Format ?? "", page, pages); } catch (FormatException) { text = Format; }
             var sf = new StringFormat { LineAlignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter,
-                Alignment = HorzAlignment == HorzAlignment.Center ? StringAlignment.Center : HorzAlignment == HorzAlignment.Far ? StringAlignment.Far : StringAlignment.Near };
+                Alignment = HorzAlignment == HorzAlignment.Center ? StringAlignment.Center : StringAlignment.Near };
             using (var b = new SolidBrush(ForeColor)) g.DrawString(text, Font ?? Control.DefaultFont, b, r, sf);
         }
     }

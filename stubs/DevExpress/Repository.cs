@@ -3,14 +3,13 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
-using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
 
 namespace DevExpress.XtraEditors.Mask
 {
-    public enum MaskType { None, Numeric }
+    public enum MaskType { Numeric }
 
     public class MaskProperties
     {
@@ -22,28 +21,23 @@ namespace DevExpress.XtraEditors.Mask
 namespace DevExpress.XtraEditors.Controls
 {
     public enum ButtonPredefines { Combo, Glyph }
-    public enum TextEditStyles { Standard, DisableTextEditor }
+    public enum TextEditStyles { DisableTextEditor }
     public enum BorderStyles { Default }
 
     public class EditorButton
     {
-        public EditorButton(ButtonPredefines kind) { Kind = kind; }
-        public ButtonPredefines Kind { get; set; }
+        public EditorButton(ButtonPredefines kind) { }
     }
 
     public class EditorButtonCollection : List<EditorButton> { }
 
     public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
 
-    public class ButtonPressedEventArgs : EventArgs
-    {
-        public ButtonPressedEventArgs(EditorButton button) { Button = button; }
-        public EditorButton Button { get; }
-    }
+    public class ButtonPressedEventArgs : EventArgs { }
 
     public class LookUpColumnInfo
     {
-        public LookUpColumnInfo(string fieldName) { FieldName = fieldName; Caption = fieldName; }
+        public LookUpColumnInfo(string fieldName) { FieldName = fieldName; }
         public string FieldName { get; set; }
         public string Caption { get; set; }
     }
@@ -60,14 +54,12 @@ namespace DevExpress.XtraEditors.Controls
         public string Description { get; set; }
     }
 
-    /// <summary>Tells its RadioGroup to rebuild its buttons whenever items come or go.</summary>
+    /// <summary>Tells its RadioGroup to rebuild its buttons whenever an item comes.</summary>
     public class RadioGroupItemCollection : Collection<RadioGroupItem>
     {
         internal Action Changed;
         public void AddRange(IEnumerable<RadioGroupItem> items) { foreach (var i in items) Add(i); }
         protected override void InsertItem(int index, RadioGroupItem item) { base.InsertItem(index, item); Changed?.Invoke(); }
-        protected override void RemoveItem(int index) { base.RemoveItem(index); Changed?.Invoke(); }
-        protected override void ClearItems() { base.ClearItems(); Changed?.Invoke(); }
     }
 }
 
@@ -79,7 +71,7 @@ namespace DevExpress.XtraEditors.Repository
         public string Name { get; set; }
         public bool AutoHeight { get; set; } = true;
         public void BeginInit() { }
-        public virtual void EndInit() { }
+        public void EndInit() { }
     }
 
     public class RepositoryItemTextEdit : RepositoryItem
@@ -102,7 +94,7 @@ namespace DevExpress.XtraEditors.Repository
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public TextEditStyles TextEditStyle { get; set; }
         public event ButtonPressedEventHandler ButtonClick;
-        internal void RaiseButtonClick(object sender) => ButtonClick?.Invoke(sender, new ButtonPressedEventArgs(Buttons.FirstOrDefault()));
+        internal void RaiseButtonClick(object sender) => ButtonClick?.Invoke(sender, new ButtonPressedEventArgs());
     }
 
     public class RepositoryItemTimeEdit : RepositoryItemButtonEdit { }

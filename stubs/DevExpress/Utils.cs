@@ -6,13 +6,12 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Linq;
-using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
-    public enum EditorShowMode { Default, MouseUp }
-    public enum FormatType { None, Numeric, DateTime, Custom }
-    public enum HorzAlignment { Default, Near, Center, Far }
+    public enum EditorShowMode { MouseUp }
+    public enum FormatType { Custom }
+    public enum HorzAlignment { Near, Center }
 
     public class KeyShortcut
     {
@@ -25,7 +24,7 @@ namespace DevExpress.Utils
         public string FormatString { get; set; } = "";
         public FormatType FormatType { get; set; }
 
-        public string Format(object value) => Apply(FormatType == FormatType.None ? "" : FormatString, value);
+        public string Format(object value) => Apply(FormatString, value);
 
         internal static string Apply(string format, object value)
         {
@@ -58,7 +57,7 @@ namespace DevExpress.Utils
 
 namespace DevExpress.Data
 {
-    public enum SummaryItemType { Sum, Count, None }
+    public enum SummaryItemType { Sum, Count }
 
     /// <summary>The rows of any data source (DataTable, list, any enumerable) and the values of their fields.</summary>
     static class ListSource
@@ -67,13 +66,6 @@ namespace DevExpress.Data
         {
             if (source is IListSource ls) source = ls.GetList();
             return source is IEnumerable e && !(source is string) ? e.Cast<object>().ToList() : new List<object>();
-        }
-
-        public static PropertyDescriptorCollection Fields(object source, List<object> rows)
-        {
-            if (source is IListSource ls) source = ls.GetList();
-            return source is ITypedList t ? t.GetItemProperties(null)
-                : rows.Count > 0 ? TypeDescriptor.GetProperties(rows[0]) : ListBindingHelper.GetListItemProperties(source);
         }
 
         public static object Value(object row, string field)
