@@ -1,5 +1,5 @@
 // Stand-in for DevExpress WinForms controls: the grid of DevExpress.XtraGrid (GridControl, GridView, GridColumn),
-// drawn by a read-only DataGridView with a footer strip for the column summaries.
+// drawn by a DataGridView with a footer strip for the column summaries.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -23,7 +23,7 @@ namespace DevExpress.XtraGrid
         BaseView mainView;
         internal readonly GridTable Grid = new GridTable
         {
-            Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
+            Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
             AllowUserToResizeRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false,
             AutoGenerateColumns = false, RowHeadersWidth = 22, BackgroundColor = SystemColors.Window,
         };
@@ -58,6 +58,16 @@ namespace DevExpress.XtraGrid
         internal Action Rebound;
         protected override void OnHandleCreated(EventArgs e) { Rebinding = true; base.OnHandleCreated(e); Rebinding = false; Rebound?.Invoke(); }
         protected override void OnBindingContextChanged(EventArgs e) { Rebinding = true; base.OnBindingContextChanged(e); Rebinding = false; Rebound?.Invoke(); }
+
+        /// <summary>Escape while editing: Mono's own cancel leaves the focus on the removed editor.</summary>
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if (keyData != Keys.Escape || !IsCurrentCellInEditMode) return base.ProcessDialogKey(keyData);
+            CancelEdit();
+            EndEdit();
+            Focus();
+            return true;
+        }
     }
 
     public class GridSummaryItem
@@ -132,6 +142,15 @@ namespace DevExpress.XtraGrid.Views.Base
     public enum ShowFilterPanelMode { Never }
     public enum ScrollVisibility { Auto }
 
+    public delegate void RowObjectEventHandler(object sender, RowObjectEventArgs e);
+
+    public class RowObjectEventArgs : EventArgs
+    {
+        public RowObjectEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; }
+        public int RowHandle { get; }
+        public object Row { get; }
+    }
+
     public abstract class BaseView : Component, ISupportInitialize
     {
         GridControl grid;
@@ -175,9 +194,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
     }
 
+    /// <summary>Editable starts false (DevExpress: true), so that only the views the program sets editable take
+    /// typing; the student list never sets it.</summary>
     public class GridOptionsBehavior
     {
-        public bool Editable { get; set; } = true;
+        public bool Editable { get; set; }
         public EditorShowMode EditorShowMode { get; set; }
     }
 
@@ -187,11 +208,12 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
 
     /// <summary>Shows its GridControl's DataSource: one row a DataRowView or list item, in the visible columns.
-    /// The focused row is a row handle, the index into the rows as shown.</summary>
+    /// The focused row is a row handle, the index into the rows as shown. Where Editable and the column's AllowEdit
+    /// let it, a typed cell goes into its DataRow, and RowUpdated follows once the changed row is left.</summary>
     public partial class GridView : BaseView
     {
         internal List<object> Rows = new List<object>();
-        int focused = -1;
+        int focused = -1, changed = -1;
         bool filling, fit;
 
         public GridView() { Columns = new GridColumnCollection(this); }
@@ -201,6 +223,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
         public GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
         public event RowClickEventHandler RowClick;
+        public event RowObjectEventHandler RowUpdated;
 
         GridTable Dgv => GridControl?.Grid;
 
@@ -208,7 +231,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             var g = Dgv;
             if (g == null) return;
-            g.CurrentCellChanged += (s, e) => { if (!filling && !g.Rebinding && g.CurrentRow != null) focused = g.CurrentRow.Index; };
+            g.CurrentCellChanged += (s, e) =>
+            {
+                if (filling || g.Rebinding || g.CurrentRow == null) return;
+                focused = g.CurrentRow.Index;
+                if (focused != changed) RowLeft();
+            };
             g.Rebound = () => FocusedRowHandle = focused;
             g.CellMouseDown += (s, e) =>
             {
@@ -234,12 +262,45 @@ namespace DevExpress.XtraGrid.Views.Grid
                 GridControl.Footer.Invalidate();
             };
             g.Scroll += (s, e) => GridControl.Footer.Invalidate();
+            g.CellBeginEdit += (s, e) =>
+            {
+                var c = (GridColumn)g.Columns[e.ColumnIndex].Tag;
+                e.Cancel = !(OptionsBehavior.Editable && c.OptionsColumn.AllowEdit && Rows[e.RowIndex] is DataRowView v && v.Row.Table.Columns.Contains(c.FieldName));
+            };
+            // The editor starts from the raw value, not from the text DisplayFormat shows.
+            g.EditingControlShowing += (s, e) => e.Control.Text = FormatInfo.Apply("", ListSource.Value(Rows[g.CurrentCell.RowIndex], ((GridColumn)g.CurrentCell.OwningColumn.Tag).FieldName));
+            g.CellEndEdit += (s, e) =>
+            {
+                var c = (GridColumn)g.Columns[e.ColumnIndex].Tag;
+                var row = ((DataRowView)Rows[e.RowIndex]).Row;
+                string text = Convert.ToString(g[e.ColumnIndex, e.RowIndex].Value);
+                try
+                {
+                    object value = text == "" ? DBNull.Value : Convert.ChangeType(text, row.Table.Columns[c.FieldName].DataType);
+                    if (!Equals(value, row[c.FieldName])) { row[c.FieldName] = value; changed = e.RowIndex; }
+                }
+                catch (Exception ex) when (ex is FormatException || ex is OverflowException) { }
+                g[e.ColumnIndex, e.RowIndex].Value = CellText(Rows[e.RowIndex], c);
+                GridControl.Footer.Invalidate();
+            };
+            g.Leave += (s, e) => RowLeft();
             Bind();
+        }
+
+        /// <summary>RowUpdated for the changed row, raised after the row change is done so that a handler may
+        /// rebind the grid.</summary>
+        void RowLeft()
+        {
+            if (changed < 0) return;
+            var args = new RowObjectEventArgs(changed, Rows[changed]);
+            changed = -1;
+            Dgv.BeginInvoke((Action)(() => RowUpdated?.Invoke(this, args)));
         }
 
         internal override void Bind()
         {
             if (GridControl == null) return;
+            RowLeft();
             Rows = ListSource.Rows(GridControl.DataSource);
             focused = Rows.Count > 0 ? 0 : -1;
             Fill();
