@@ -37,12 +37,7 @@ namespace DevExpress.XtraEditors
 
     public class MemoEdit : TextEdit
     {
-        public MemoEdit()
-        {
-            Multiline = true; AcceptsReturn = true; ScrollBars = ScrollBars.Vertical;
-            Properties = new RepositoryItemMemoEdit { Owner = this };
-        }
-        public new RepositoryItemMemoEdit Properties { get; }
+        public MemoEdit() { Multiline = true; AcceptsReturn = true; ScrollBars = ScrollBars.Vertical; }
     }
 
     /// <summary>EditValue is a DateTime, or null while the box is empty.</summary>
@@ -74,8 +69,6 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        public override string Text { get => empty ? "" : base.Text; set => base.Text = value; }
-
         protected override void OnValueChanged(EventArgs e)
         {
             base.OnValueChanged(e);
@@ -86,6 +79,21 @@ namespace DevExpress.XtraEditors
         {
             base.OnCloseUp(e);
             if (empty) Picked();
+        }
+
+        /// <summary>A digit typed into the empty box starts a date at its first part (the format change recreates
+        /// the handle, so the focus is put back); a separator ("." in d.MM.yyyy) moves to the next part.</summary>
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            bool start = empty && char.IsDigit(e.KeyChar);
+            if (start)
+            {
+                Value = new DateTime(2000, 1, 1); // a 31-day month of a leap year: any day typed first fits
+                Picked();
+                Focus();
+            }
+            if (start || char.IsPunctuation(e.KeyChar)) OnKeyDown(new KeyEventArgs(Keys.Right));
+            base.OnKeyPress(e);
         }
 
         void Picked()
@@ -128,7 +136,7 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        object ValueOf(object row) => Properties.ValueMember == "" ? row : ListSource.Value(row, Properties.ValueMember);
+        object ValueOf(object row) => ListSource.Value(row, Properties.ValueMember);
 
         void Fill()
         {
@@ -136,7 +144,7 @@ namespace DevExpress.XtraEditors
             rows = ListSource.Rows(Properties.DataSource);
             Items.Clear();
             foreach (var r in rows)
-                Items.Add(Properties.DisplayMember == "" ? Convert.ToString(r) : Convert.ToString(ListSource.Value(r, Properties.DisplayMember)));
+                Items.Add(Convert.ToString(ListSource.Value(r, Properties.DisplayMember)));
             filling = false;
             ShowValue();
         }
@@ -153,6 +161,12 @@ namespace DevExpress.XtraEditors
         {
             base.OnSelectedIndexChanged(e);
             if (!filling && SelectedIndex >= 0) EditValue = ValueOf(rows[SelectedIndex]);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (e.KeyData == (Keys.Control | Keys.Delete) || e.KeyData == (Keys.Control | Keys.D0)) { EditValue = null; e.Handled = true; }
+            base.OnKeyDown(e);
         }
 
         protected override void OnDrawItem(DrawItemEventArgs e)
@@ -244,28 +258,8 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
     }
 
-    /// <summary>A panel with its Text as a caption bar on top (while ShowCaption).</summary>
     public class GroupControl : PanelControl
     {
-        bool showCaption = true;
-        public GroupControl() { Padding = new Padding(2, 22, 2, 2); }
-
-        public bool ShowCaption
-        {
-            get => showCaption;
-            set { showCaption = value; Padding = new Padding(2, value ? 22 : 2, 2, 2); Invalidate(); }
-        }
-
-        protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); Invalidate(); }
-
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            base.OnPaint(e);
-            if (!showCaption) return;
-            e.Graphics.FillRectangle(SystemBrushes.Control, 0, 0, Width, 20);
-            using (Font bold = new Font(Font, FontStyle.Bold))
-                TextRenderer.DrawText(e.Graphics, Text, bold, new Rectangle(4, 0, Width - 8, 20), ForeColor,
-                    TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
-        }
+        public bool ShowCaption { get; set; }
     }
 }
