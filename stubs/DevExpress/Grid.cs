@@ -194,11 +194,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
     }
 
-    /// <summary>Editable starts false (DevExpress: true), so that only the views the program sets editable take
-    /// typing; the student list never sets it.</summary>
     public class GridOptionsBehavior
     {
-        public bool Editable { get; set; }
+        public bool Editable { get; set; } = true;
         public EditorShowMode EditorShowMode { get; set; }
     }
 
