@@ -411,11 +411,13 @@ namespace BraroRix {
             this.colInstallmentDescription});
             this.gridViewInstallments.GridControl = this.gridControlInstallments;
             this.gridViewInstallments.OptionsView.ShowFooter = true;
+            this.gridViewInstallments.RowUpdated += new DevExpress.XtraGrid.Views.Base.RowObjectEventHandler(this.gridViewInstallments_RowUpdated);
             // 
             // colInstallmentID
             // 
             this.colInstallmentID.Caption = "TaksitID";
             this.colInstallmentID.FieldName = "TaksitID";
+            this.colInstallmentID.OptionsColumn.AllowEdit = false;
             // 
             // colInstallmentNo
             // 
@@ -457,6 +459,7 @@ namespace BraroRix {
             // 
             this.colPaymentType.Caption = "Ödeme Türü";
             this.colPaymentType.FieldName = "OdemeTur";
+            this.colPaymentType.OptionsColumn.AllowEdit = false;
             this.colPaymentType.Visible = true;
             this.colPaymentType.VisibleIndex = 4;
             // 

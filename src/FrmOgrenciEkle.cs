@@ -16,6 +16,7 @@ namespace BraroRix {
             FillLookUpEdits();
             GetDataInformations();
             MyControls.SetGridView(gridViewInstallments);
+            gridViewInstallments.OptionsBehavior.Editable = true;
         }
 
         void FillLookUpEdits() {
@@ -184,6 +185,13 @@ namespace BraroRix {
                 result = new FrmBankaPosTahsilati(_ogrenciID, tutar, EnumOgrenci.Ogrenci, (EnumOdemeTur)odemeTurID, tarih).ShowDialog() == DialogResult.OK;
             if (result) GetDataTaksit();
             return result;
+        }
+
+        private void gridViewInstallments_RowUpdated(object sender, DevExpress.XtraGrid.Views.Base.RowObjectEventArgs e) {
+            System.Data.DataRowView row = (System.Data.DataRowView)e.Row;
+            if (DataAccess.Set.SetTaksit(Utility.ToInt32(row["TaksitID"]), Utility.ToInt32(row["TaksitNo"]), Utility.ToSingle(row["Alacak"]), Utility.ToSingle(row["Borc"]),
+                row["OdemeTar"] as DateTime?, Utility.ToDateTime(row["VadeTar"]), row["FisNo"] as int?, row["Aciklama"].ToString()))
+                GetDataTaksit();
         }
 
         private void cancelCollectionToolStripMenuItem_Click(object sender, EventArgs e) {

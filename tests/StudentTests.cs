@@ -198,6 +198,36 @@ namespace BraroRix.Tests
             Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from tblBankaHesapIslemleri where HesapIslemID=" + hesapIslemID)));
         }
 
+        // Changes cells of the installments grid's row and leaves it, as the grid then raises RowUpdated.
+        static void EditRow(FrmOgrenciEkle f, int handle, params (string field, object value)[] cells)
+        {
+            DataRowView row = ((DataTable)Ui.Field<GridControl>(f, "gridControlInstallments").DataSource).DefaultView[handle];
+            foreach (var c in cells) row[c.field] = c.value;
+            Ui.Call(f, "gridViewInstallments_RowUpdated", null, new DevExpress.XtraGrid.Views.Base.RowObjectEventArgs(handle, row));
+        }
+
+        [Fact]
+        public void EditedUnpaidInstallmentKeepsItsNewDueDateAndNote()
+        {
+            var f = AddStudent(out int id);
+            EditRow(f, 1, ("VadeTar", Today.AddDays(40)), ("Aciklama", "Ertelendi"));
+            DataRow row = Taksitler(id)[1];
+            Assert.Equal(Today.AddDays(40), Convert.ToDateTime(row["VadeTar"]));
+            Assert.Equal("Ertelendi", row["Aciklama"]);
+        }
+
+        [Fact]
+        public void EditedTransferPaidInstallmentChangesItsBankTransactionToo()
+        {
+            var f = AddStudent(out int id, 1500);
+            SetBankAccount(f, id);
+            Assert.True(Collect(f, EnumOdemeTur.Havale, 1500));
+            EditRow(f, 0, ("Alacak", 1200.0));
+            object taksitID = Taksitler(id)[0]["TaksitID"];
+            Assert.Equal(1200, Convert.ToDouble(Scalar("select Alacak from tblTaksit where TaksitID=" + taksitID)));
+            Assert.Equal(1200, Convert.ToDouble(Scalar("select h.Tutar from tblBankaHesapIslemleri h inner join tblTaksit t on t.HesapIslemID = h.HesapIslemID where t.TaksitID=" + taksitID)));
+        }
+
         [Fact]
         public void DeleteInstallmentLeavesTheList()
         {
