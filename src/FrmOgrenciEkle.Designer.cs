@@ -78,6 +78,7 @@ namespace BraroRix {
             this.label31 = new System.Windows.Forms.Label();
             this.txtCollectionDescription = new DevExpress.XtraEditors.TextEdit();
             this.btnSave = new DevExpress.XtraEditors.SimpleButton();
+            this.btnAddIlce = new DevExpress.XtraEditors.SimpleButton();
             this.btnCollect = new DevExpress.XtraEditors.SimpleButton();
             this.gridControlInstallments = new DevExpress.XtraGrid.GridControl();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -146,6 +147,7 @@ namespace BraroRix {
             this.panelControlStudent.Controls.Add(this.lookUpIl);
             this.panelControlStudent.Controls.Add(this.label21);
             this.panelControlStudent.Controls.Add(this.lookUpIlce);
+            this.panelControlStudent.Controls.Add(this.btnAddIlce);
             this.panelControlStudent.Controls.Add(this.label22);
             this.panelControlStudent.Controls.Add(this.txtAddress);
             this.panelControlStudent.Controls.Add(this.label23);
@@ -274,7 +276,11 @@ namespace BraroRix {
             this.lookUpIlce.Location = new System.Drawing.Point(680, 34);
             this.lookUpIlce.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.lookUpIlce.Size = new System.Drawing.Size(170, 20);
+            this.lookUpIlce.Size = new System.Drawing.Size(142, 20);
+            this.btnAddIlce.Location = new System.Drawing.Point(824, 33);
+            this.btnAddIlce.Size = new System.Drawing.Size(26, 22);
+            this.btnAddIlce.Text = "+";
+            this.btnAddIlce.Click += new System.EventHandler(this.btnAddIlce_Click);
             this.label22.AutoSize = true;
             this.label22.Location = new System.Drawing.Point(590, 63);
             this.label22.Text = "Adres";
@@ -566,6 +572,7 @@ namespace BraroRix {
         private System.Windows.Forms.Label label31;
         private DevExpress.XtraEditors.TextEdit txtCollectionDescription;
         private DevExpress.XtraEditors.SimpleButton btnSave;
+        private DevExpress.XtraEditors.SimpleButton btnAddIlce;
         private DevExpress.XtraEditors.SimpleButton btnCollect;
         private DevExpress.XtraGrid.GridControl gridControlInstallments;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;

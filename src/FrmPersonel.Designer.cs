@@ -60,6 +60,8 @@ namespace BraroRix {
             this.label23 = new System.Windows.Forms.Label();
             this.txtDescription = new DevExpress.XtraEditors.MemoEdit();
             this.btnAddGroup = new DevExpress.XtraEditors.SimpleButton();
+            this.btnDeleteGroup = new DevExpress.XtraEditors.SimpleButton();
+            this.btnAddDistrict = new DevExpress.XtraEditors.SimpleButton();
             this.btnSave = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).BeginInit();
             this.panelControl1.SuspendLayout();
@@ -94,7 +96,7 @@ namespace BraroRix {
             this.label6.Text = "Grubu";
             this.lookUpGroup.Location = new System.Drawing.Point(108, 148);
             this.lookUpGroup.Properties.NullText = "";
-            this.lookUpGroup.Size = new System.Drawing.Size(172, 20);
+            this.lookUpGroup.Size = new System.Drawing.Size(144, 20);
             this.label7.AutoSize = true;
             this.label7.Location = new System.Drawing.Point(8, 179);
             this.label7.Text = "Ehliyetler";
@@ -180,7 +182,7 @@ namespace BraroRix {
             this.label21.Text = "İlçe";
             this.lookUpDistrict.Location = new System.Drawing.Point(752, 120);
             this.lookUpDistrict.Properties.NullText = "";
-            this.lookUpDistrict.Size = new System.Drawing.Size(200, 20);
+            this.lookUpDistrict.Size = new System.Drawing.Size(172, 20);
             this.label22.AutoSize = true;
             this.label22.Location = new System.Drawing.Point(652, 151);
             this.label22.Text = "Adres";
@@ -191,10 +193,18 @@ namespace BraroRix {
             this.label23.Text = "Açıklama";
             this.txtDescription.Location = new System.Drawing.Point(752, 204);
             this.txtDescription.Size = new System.Drawing.Size(200, 48);
-            this.btnAddGroup.Location = new System.Drawing.Point(282, 147);
+            this.btnAddGroup.Location = new System.Drawing.Point(254, 147);
             this.btnAddGroup.Size = new System.Drawing.Size(26, 22);
             this.btnAddGroup.Text = "+";
             this.btnAddGroup.Click += new System.EventHandler(this.btnAddGroup_Click);
+            this.btnDeleteGroup.Location = new System.Drawing.Point(282, 147);
+            this.btnDeleteGroup.Size = new System.Drawing.Size(26, 22);
+            this.btnDeleteGroup.Text = "-";
+            this.btnDeleteGroup.Click += new System.EventHandler(this.btnDeleteGroup_Click);
+            this.btnAddDistrict.Location = new System.Drawing.Point(926, 119);
+            this.btnAddDistrict.Size = new System.Drawing.Size(26, 22);
+            this.btnAddDistrict.Text = "+";
+            this.btnAddDistrict.Click += new System.EventHandler(this.btnAddDistrict_Click);
             this.btnSave.Location = new System.Drawing.Point(752, 260);
             this.btnSave.Size = new System.Drawing.Size(97, 40);
             this.btnSave.Text = "KAYDET";
@@ -246,6 +256,8 @@ namespace BraroRix {
             this.panelControl1.Controls.Add(this.label23);
             this.panelControl1.Controls.Add(this.txtDescription);
             this.panelControl1.Controls.Add(this.btnAddGroup);
+            this.panelControl1.Controls.Add(this.btnDeleteGroup);
+            this.panelControl1.Controls.Add(this.btnAddDistrict);
             this.panelControl1.Controls.Add(this.btnSave);
             this.panelControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -310,6 +322,8 @@ namespace BraroRix {
         private System.Windows.Forms.Label label23;
         private DevExpress.XtraEditors.MemoEdit txtDescription;
         private DevExpress.XtraEditors.SimpleButton btnAddGroup;
+        private DevExpress.XtraEditors.SimpleButton btnDeleteGroup;
+        private DevExpress.XtraEditors.SimpleButton btnAddDistrict;
         private DevExpress.XtraEditors.SimpleButton btnSave;
     }
 }

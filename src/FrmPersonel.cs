@@ -75,6 +75,22 @@ namespace BraroRix {
             }
         }
 
+        private void btnDeleteGroup_Click(object sender, EventArgs e) {
+            if (lookUpGroup.EditValue == null || MyMessageBox.MyMboxConfirm() != DialogResult.Yes) return;
+            if (DataAccess.Delete.DeletePersonelGrubu(Utility.ToInt32(lookUpGroup.EditValue)))
+                LookUpEdits.FillLookUpPersonelGrubu(lookUpGroup).EditValue = null;
+        }
+
+        private void btnAddDistrict_Click(object sender, EventArgs e) {
+            int ilID = Utility.ToInt32(lookUpCity.EditValue);
+            string ilceAdi = "";
+            if (ilID == 0 || MyMessageBox.InputBox("İlçe", "İlçe Adı:", ref ilceAdi) != DialogResult.OK || ilceAdi.Trim() == "") return;
+            if (DataAccess.Set.SetIlce(new Ilce() { Adi = ilceAdi, IlID = ilID })) {
+                List<Ilce> ilceler = (List<Ilce>)LookUpEdits.FillLookUpIlce(lookUpDistrict, ilID).Properties.DataSource;
+                lookUpDistrict.EditValue = ilceler.Where(u => u.Adi == ilceAdi).Max(u => u.IlceID);
+            }
+        }
+
         private void btnSave_Click(object sender, EventArgs e) {
             if (txtName.Text.Trim() == "") {
                 txtName.ErrorText = "Adı Girin!";
