@@ -27,7 +27,7 @@ namespace BraroRix {
             txtName.Text = txtAccountNo.Text = txtBranchNo.Text = txtIban.Text = txtDescription.Text = "";
         }
 
-        private void gridViewBankAccounts_RowClick(object sender, EventArgs e) {
+        private void gridViewBankAccounts_RowClick(object sender, DevExpress.XtraGrid.Views.Grid.RowClickEventArgs e) {
             if (gridViewBankAccounts.GetFocusedRow() == null) return;
             int id = Utility.ToInt32(gridViewBankAccounts.GetFocusedRowCellValue(colBankAccountID));
             BankaHesap hesap = DataAccess.Get.GetListBankaHesaplari().FirstOrDefault(u => u.BankaHesapID == id);

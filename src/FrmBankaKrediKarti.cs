@@ -28,7 +28,7 @@ namespace BraroRix {
             txtName.Text = txtLastPaymentDay.Text = txtLimit.Text = "";
         }
 
-        private void gridViewCreditCards_RowClick(object sender, EventArgs e) {
+        private void gridViewCreditCards_RowClick(object sender, DevExpress.XtraGrid.Views.Grid.RowClickEventArgs e) {
             if (gridViewCreditCards.GetFocusedRow() == null) return;
             int id = Utility.ToInt32(gridViewCreditCards.GetFocusedRowCellValue(colCreditCardID));
             BankaKrediKart kart = DataAccess.Get.GetListBankaKreditKart().FirstOrDefault(u => u.KrediKartID == id);

@@ -37,7 +37,7 @@ namespace BraroRix {
             ShowInstallments();
         }
 
-        private void gridViewPosAccounts_RowClick(object sender, EventArgs e) {
+        private void gridViewPosAccounts_RowClick(object sender, DevExpress.XtraGrid.Views.Grid.RowClickEventArgs e) {
             if (gridViewPosAccounts.GetFocusedRow() == null) return;
             int id = Utility.ToInt32(gridViewPosAccounts.GetFocusedRowCellValue(colPosID));
             BankaPosHesap pos = DataAccess.Get.GetListBankaPosHesabi().FirstOrDefault(u => u.PosID == id);

@@ -35,7 +35,6 @@ namespace BraroRix {
 
         void GetGelirGider(int islemID) {
             GelirGiderKartIslemleri gelirGider = DataAccess.Get.GetGelirGider(islemID);
-            if (gelirGider == null) return;
             _islemID = gelirGider.IslemID;
             lookUpCard.EditValue = gelirGider.KartID;
             txtAmount.Text = gelirGider.Tutar.ToString();

@@ -31,7 +31,6 @@ namespace BraroRix {
 
         void GetDataInformations() {
             Personel personel = DataAccess.Get.GetPersonel(_personelID);
-            if (personel == null) return;
             Text = "Personel: " + personel.Adi + " " + personel.Soyadi;
             txtName.Text = personel.Adi;
             txtSurname.Text = personel.Soyadi;
@@ -53,7 +52,6 @@ namespace BraroRix {
             dateStartDate.EditValue = personel.IseBaslamaTar;
             txtPaymentDay.Text = personel.OdemeGunu.ToString();
             txtDescription.Text = personel.Aciklama;
-            if (personel.Adres == null) return;
             _adresID = personel.Adres.AdresID;
             // The city comes first: its change fills the districts the district is picked from.
             lookUpCity.EditValue = personel.Adres.IlID;
