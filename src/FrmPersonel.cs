@@ -31,7 +31,6 @@ namespace BraroRix {
 
         void GetDataInformations() {
             Personel personel = DataAccess.Get.GetPersonel(_personelID);
-            if (personel == null) return;
             Text = "Personel: " + personel.Adi + " " + personel.Soyadi;
             txtName.Text = personel.Adi;
             txtSurname.Text = personel.Soyadi;
@@ -53,7 +52,6 @@ namespace BraroRix {
             dateStartDate.EditValue = personel.IseBaslamaTar;
             txtPaymentDay.Text = personel.OdemeGunu.ToString();
             txtDescription.Text = personel.Aciklama;
-            if (personel.Adres == null) return;
             _adresID = personel.Adres.AdresID;
             // The city comes first: its change fills the districts the district is picked from.
             lookUpCity.EditValue = personel.Adres.IlID;
@@ -72,6 +70,22 @@ namespace BraroRix {
             if (DataAccess.Set.SetPersonelGrubu(new PersonelGrup() { Adi = grupAdi })) {
                 List<PersonelGrup> gruplar = (List<PersonelGrup>)LookUpEdits.FillLookUpPersonelGrubu(lookUpGroup).Properties.DataSource;
                 lookUpGroup.EditValue = gruplar.Where(u => u.Adi == grupAdi).Max(u => u.GrupID);
+            }
+        }
+
+        private void btnDeleteGroup_Click(object sender, EventArgs e) {
+            if (lookUpGroup.EditValue == null || MyMessageBox.MyMboxConfirm() != DialogResult.Yes) return;
+            if (DataAccess.Delete.DeletePersonelGrubu(Utility.ToInt32(lookUpGroup.EditValue)))
+                LookUpEdits.FillLookUpPersonelGrubu(lookUpGroup).EditValue = null;
+        }
+
+        private void btnAddDistrict_Click(object sender, EventArgs e) {
+            int ilID = Utility.ToInt32(lookUpCity.EditValue);
+            string ilceAdi = "";
+            if (ilID == 0 || MyMessageBox.InputBox("İlçe", "İlçe Adı:", ref ilceAdi) != DialogResult.OK || ilceAdi.Trim() == "") return;
+            if (DataAccess.Set.SetIlce(new Ilce() { Adi = ilceAdi, IlID = ilID })) {
+                List<Ilce> ilceler = (List<Ilce>)LookUpEdits.FillLookUpIlce(lookUpDistrict, ilID).Properties.DataSource;
+                lookUpDistrict.EditValue = ilceler.Where(u => u.Adi == ilceAdi).Max(u => u.IlceID);
             }
         }
 
