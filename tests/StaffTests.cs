@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Windows.Forms;
 using BraroRix.Model;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
@@ -39,30 +38,13 @@ namespace BraroRix.Tests
             Ui.Call(form, "btnSave_Click");
         }
 
-        // Answers the modal box a handler opens (typing the text into an input box) so that no test waits for a click.
-        internal static void Answer(DialogResult answer, string text, Action handler)
-        {
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (o, e) =>
-                {
-                    Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
-                    if (box == null) return;
-                    foreach (TextBox t in box.Controls.OfType<TextBox>()) t.Text = text;
-                    box.DialogResult = answer;
-                };
-                timer.Start();
-                handler();
-            }
-        }
-
         [Fact]
         public void DistrictIsAddedUnderTheChosenCity()
         {
             using (var form = new FrmPersonel(0))
             {
                 Ui.Field<LookUpEdit>(form, "lookUpCity").EditValue = 2;
-                Answer(DialogResult.OK, "Personel Ilcesi", () => Ui.Call(form, "btnAddDistrict_Click"));
+                Ui.Modal(() => Ui.Call(form, "btnAddDistrict_Click"), Ui.Type("Personel Ilcesi"));
                 Ilce ilce = DataAccess.Get.GetListIlce().Single(u => u.Adi == "Personel Ilcesi" && u.IlID == 2);
                 LookUpEdit district = Ui.Field<LookUpEdit>(form, "lookUpDistrict");
                 Assert.Contains(ilce.IlceID, ((List<Ilce>)district.Properties.DataSource).Select(u => u.IlceID));
@@ -76,9 +58,9 @@ namespace BraroRix.Tests
             using (var form = new FrmPersonel(0))
             {
                 LookUpEdit group = Ui.Field<LookUpEdit>(form, "lookUpGroup");
-                Answer(DialogResult.OK, "Silinecek Grup", () => Ui.Call(form, "btnAddGroup_Click"));
+                Ui.Modal(() => Ui.Call(form, "btnAddGroup_Click"), Ui.Type("Silinecek Grup"));
                 int grupID = (int)group.EditValue;
-                Answer(DialogResult.Yes, null, () => Ui.Call(form, "btnDeleteGroup_Click"));
+                Ui.Modal(() => Ui.Call(form, "btnDeleteGroup_Click"), Ui.Yes);
                 Assert.Null(group.EditValue);
                 Assert.DoesNotContain(grupID, ((List<PersonelGrup>)group.Properties.DataSource).Select(u => u.GrupID));
                 using (var db = new DataManager.DbManager(Sessions.ConnectionString))

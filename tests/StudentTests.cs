@@ -112,6 +112,18 @@ namespace BraroRix.Tests
         }
 
         [Fact]
+        public void DistrictIsAddedUnderTheChosenIl()
+        {
+            var f = new FrmOgrenciEkle(0);
+            Ui.Field<LookUpEdit>(f, "lookUpIl").EditValue = 3;
+            Ui.Modal(() => Ui.Call(f, "btnAddIlce_Click"), Ui.Type("Ogrenci Ilcesi"));
+            Ilce ilce = DataAccess.Get.GetListIlce().Single(u => u.Adi == "Ogrenci Ilcesi" && u.IlID == 3);
+            LookUpEdit lookUpIlce = Ui.Field<LookUpEdit>(f, "lookUpIlce");
+            Assert.Contains(ilce.IlceID, ((System.Collections.Generic.List<Ilce>)lookUpIlce.Properties.DataSource).Select(u => u.IlceID));
+            Assert.Equal(ilce.IlceID, lookUpIlce.EditValue);
+        }
+
+        [Fact]
         public void EditStudentFillsTheFormAndUpdatesWithoutNewInstallments()
         {
             AddStudent(out int id);

@@ -64,5 +64,12 @@ namespace BraroRix.Tests
         }
 
         public static readonly Action<Form> Yes = box => box.DialogResult = DialogResult.Yes;
+
+        /// <summary>Types the text into an input box and presses its OK.</summary>
+        public static Action<Form> Type(string text) => box =>
+        {
+            box.Controls.OfType<TextBox>().Single().Text = text;
+            box.DialogResult = DialogResult.OK;
+        };
     }
 }
