@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Windows.Forms;
 using BraroRix.Model;
 
@@ -75,13 +74,7 @@ namespace BraroRix {
         }
 
         private void btnAddIlce_Click(object sender, EventArgs e) {
-            int ilID = Utility.ToInt32(lookUpIl.EditValue);
-            string ilceAdi = "";
-            if (ilID == 0 || MyMessageBox.InputBox("İlçe", "İlçe Adı:", ref ilceAdi) != DialogResult.OK || ilceAdi.Trim() == "") return;
-            if (DataAccess.Set.SetIlce(new Ilce() { Adi = ilceAdi, IlID = ilID })) {
-                List<Ilce> ilceler = (List<Ilce>)LookUpEdits.FillLookUpIlce(lookUpIlce, ilID).Properties.DataSource;
-                lookUpIlce.EditValue = ilceler.Where(u => u.Adi == ilceAdi).Max(u => u.IlceID);
-            }
+            LookUpEdits.AddIlce(lookUpIlce, Utility.ToInt32(lookUpIl.EditValue));
         }
 
         private void lookUpBlock_EditValueChanged(object sender, EventArgs e) {

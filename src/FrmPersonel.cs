@@ -80,13 +80,7 @@ namespace BraroRix {
         }
 
         private void btnAddDistrict_Click(object sender, EventArgs e) {
-            int ilID = Utility.ToInt32(lookUpCity.EditValue);
-            string ilceAdi = "";
-            if (ilID == 0 || MyMessageBox.InputBox("İlçe", "İlçe Adı:", ref ilceAdi) != DialogResult.OK || ilceAdi.Trim() == "") return;
-            if (DataAccess.Set.SetIlce(new Ilce() { Adi = ilceAdi, IlID = ilID })) {
-                List<Ilce> ilceler = (List<Ilce>)LookUpEdits.FillLookUpIlce(lookUpDistrict, ilID).Properties.DataSource;
-                lookUpDistrict.EditValue = ilceler.Where(u => u.Adi == ilceAdi).Max(u => u.IlceID);
-            }
+            LookUpEdits.AddIlce(lookUpDistrict, Utility.ToInt32(lookUpCity.EditValue));
         }
 
         private void btnSave_Click(object sender, EventArgs e) {

@@ -60,6 +60,14 @@ namespace BraroRix
             lookUpEdit.Properties.Columns["Adi"].Caption = "İlçe";
             return lookUpEdit;
         }
+        /// <summary>With an il chosen, asks a district's name, saves it under that il, refills the list and chooses it.</summary>
+        public static void AddIlce(DevExpress.XtraEditors.LookUpEdit lookUpEdit, int ilID)
+        {
+            string ilceAdi = "";
+            if (ilID == 0 || MyMessageBox.InputBox("İlçe", "İlçe Adı:", ref ilceAdi) != System.Windows.Forms.DialogResult.OK || ilceAdi.Trim() == "") return;
+            if (Set.SetIlce(new Ilce() { Adi = ilceAdi, IlID = ilID }))
+                lookUpEdit.EditValue = ((List<Ilce>)FillLookUpIlce(lookUpEdit, ilID).Properties.DataSource).Where(u => u.Adi == ilceAdi).Max(u => u.IlceID);
+        }
         public static DevExpress.XtraEditors.LookUpEdit FillLookUpOgrenci(DevExpress.XtraEditors.LookUpEdit lookUpEdit)
         {
             lookUpEdit.Properties.DataSource = Get.GetListOgrenci(false).Select(s => new { Adi = s.Adi + " " + s.Soyadi, OgrenciID = s.OgrenciID });
