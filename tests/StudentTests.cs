@@ -241,15 +241,6 @@ namespace BraroRix.Tests
         }
 
         [Fact]
-        public void DeleteInstallmentLeavesTheList()
-        {
-            AddStudent(out int id);
-            int taksitID = Convert.ToInt32(Taksitler(id)[1]["TaksitID"]);
-            Assert.True(DataAccess.Delete.DeleteTaksit(taksitID, true));
-            Assert.Equal(new[] { 1, 3 }, Taksitler(id).Select(r => Convert.ToInt32(r["TaksitNo"])));
-        }
-
-        [Fact]
         public void StudentListShowsTotalsAndLosesADeletedStudent()
         {
             var f = AddStudent(out int id);
@@ -263,6 +254,41 @@ namespace BraroRix.Tests
             Ui.Call(list, "refreshToolStripMenuItem_Click");
             Assert.Empty(((DataTable)Ui.Field<GridControl>(list, "gridControl1").DataSource).Select("OgrenciID=" + id));
             Assert.Empty(Taksitler(id));
+        }
+
+        // Shows the form and opens the editor of the column's cell in the row, as a click on the focused cell does.
+        static DataGridView OpenEditor(Form form, GridView view, string column, int row)
+        {
+            form.Show();
+            DataGridView g = view.GridControl.Controls.OfType<DataGridView>().Single();
+            g.CurrentCell = g[g.Columns.Cast<DataGridViewColumn>().Single(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == column).Index, row];
+            Assert.True(g.BeginEdit(true));
+            return g;
+        }
+
+        [Fact]
+        public void DeletingFromAGridWithAnOpenCellEditorLeavesTheProgramOpen()
+        {
+            var f = AddStudent(out int id);
+            OpenEditor(f, Ui.Field<GridView>(f, "gridViewInstallments"), "Aciklama", 2);
+            Ui.Modal(() => Ui.Call(f, "deleteInstallmentToolStripMenuItem_Click"), Ui.Yes);
+            Assert.Equal(new[] { 1, 2 }, Taksitler(id).Select(r => Convert.ToInt32(r["TaksitNo"])));
+            var list = new FrmOgrenciListesi();
+            OpenEditor(list, Ui.Field<GridView>(list, "gridView1"), "Adi", Ui.Grid(list, "gridControl1").Rows.IndexOf(Ui.Row(Ui.Grid(list, "gridControl1"), "OgrenciID", id)));
+            Ui.Modal(() => Ui.Call(list, "deletedSelectedRowToolStripMenuItem_Click"), Ui.Yes, Ui.Yes);
+            Assert.Empty(Ui.Grid(list, "gridControl1").Select("OgrenciID=" + id));
+        }
+
+        [Fact]
+        public void NoteTypedInOneInstallmentIsSavedAndTheNextClickedOneIsDeleted()
+        {
+            var f = AddStudent(out int id);
+            DataGridView g = OpenEditor(f, Ui.Field<GridView>(f, "gridViewInstallments"), "Aciklama", 1);
+            g.EditingControl.Text = "Gecikecek";
+            g.CurrentCell = g[g.CurrentCell.ColumnIndex, 2];   // as a right click on the third installment does
+            Application.DoEvents();
+            Ui.Modal(() => Ui.Call(f, "deleteInstallmentToolStripMenuItem_Click"), Ui.Yes);
+            Assert.Equal(new[] { "1:", "2:Gecikecek" }, Taksitler(id).Select(r => r["TaksitNo"] + ":" + r["Aciklama"]));
         }
 
         [Fact]

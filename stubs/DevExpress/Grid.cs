@@ -286,18 +286,20 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         /// <summary>RowUpdated for the changed row, raised after the row change is done so that a handler may
-        /// rebind the grid.</summary>
+        /// rebind the grid; focus then goes back to the row it had moved to, which a rebind left for the first row.</summary>
         void RowLeft()
         {
             if (changed < 0) return;
             var args = new RowObjectEventArgs(changed, Rows[changed]);
+            int to = focused;
             changed = -1;
-            Dgv.BeginInvoke((Action)(() => RowUpdated?.Invoke(this, args)));
+            Dgv.BeginInvoke((Action)(() => { RowUpdated?.Invoke(this, args); if (to < Rows.Count) FocusedRowHandle = to; }));
         }
 
         internal override void Bind()
         {
             if (GridControl == null) return;
+            Dgv?.EndEdit();
             RowLeft();
             Rows = ListSource.Rows(GridControl.DataSource);
             focused = Rows.Count > 0 ? 0 : -1;
