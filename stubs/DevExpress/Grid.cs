@@ -233,7 +233,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 if (filling || g.Rebinding || g.CurrentRow == null) return;
                 focused = g.CurrentRow.Index;
-                if (focused != changed) RowLeft();
+                if (focused != changed) RowLeft(focused);
             };
             g.Rebound = () => FocusedRowHandle = focused;
             g.CellMouseDown += (s, e) =>
@@ -281,19 +281,19 @@ namespace DevExpress.XtraGrid.Views.Grid
                 g[e.ColumnIndex, e.RowIndex].Value = CellText(Rows[e.RowIndex], c);
                 GridControl.Footer.Invalidate();
             };
-            g.Leave += (s, e) => RowLeft();
+            g.Leave += (s, e) => RowLeft(focused);
             Bind();
         }
 
         /// <summary>RowUpdated for the changed row, raised after the row change is done so that a handler may
-        /// rebind the grid; focus then goes back to the row it had moved to, which a rebind left for the first row.</summary>
-        void RowLeft()
+        /// rebind the grid; focus then goes back to the row given, which a rebind left for the first row. Bind gives none:
+        /// its rows are replaced, not left for another.</summary>
+        void RowLeft(int to = -1)
         {
             if (changed < 0) return;
             var args = new RowObjectEventArgs(changed, Rows[changed]);
-            int to = focused;
             changed = -1;
-            Dgv.BeginInvoke((Action)(() => { RowUpdated?.Invoke(this, args); if (to < Rows.Count) FocusedRowHandle = to; }));
+            Dgv.BeginInvoke((Action)(() => { RowUpdated?.Invoke(this, args); if (to >= 0 && to < Rows.Count) FocusedRowHandle = to; }));
         }
 
         internal override void Bind()
