@@ -6,7 +6,7 @@ namespace BraroRix
 {
     public static class Sessions
     {
-        public static string ConnectionString = @"Data Source = 203.0.113.10; Initial Catalog=dbBraroRix; User Id=<db-user>; Password=<db-password>;";
+        public static string ConnectionString;
 
         public static string ReportPath = Application.StartupPath + @"\Raporlar\";
         public static int firmaID { get; set; }
