@@ -96,7 +96,7 @@ namespace BraroRix
 
         private void ClearTotals()
         {
-            this.lblTotal.Text = this.lblBankCommission.Text = this.lblBankCommissionTotal.Text = this.lblCardTotal.Text = this.lblAccountTotal.Text = "";
+            this.lblBankCommission.Text = this.lblBankCommissionTotal.Text = this.lblCardTotal.Text = this.lblAccountTotal.Text = "";
         }
 
         private void gridViewPosAccounts_RowClick(object sender, DevExpress.XtraGrid.Views.Grid.RowClickEventArgs e)
@@ -113,7 +113,7 @@ namespace BraroRix
         }
 
         /// <summary>
-        /// Totals are recalculated only on an installment row click or a commission kind change,
+        /// Totals are recalculated on an installment row click, a commission kind change and a save,
         /// since the rate comes from the focused installment row.
         /// </summary>
         private void gridViewBankPosInstallments_RowClick(object sender, DevExpress.XtraGrid.Views.Grid.RowClickEventArgs e)
@@ -142,12 +142,13 @@ namespace BraroRix
                 isError = true;
             }
 
-			if (Utility.ToSingle(Regex.Split(lblBankCommissionTotal.Text, " ")[0]) < 0)
+			if (gridViewBankPosInstallments.GetFocusedRow() == null)
             {
-                MyMessageBox.MyMboxWarning("Pos Seçin","");//Separator is " ", array[0] is commission value
+                MyMessageBox.MyMboxWarning("Pos Seçin","");
                 isError = true;
             }
             if (isError) return;
+            CalculateTotals();
             DialogResult result = MyMessageBox.MyMboxConfirm();
             if (!(result == DialogResult.Yes)) return;
             BankaPosIslemleri BankaPosIslemleri = new BankaPosIslemleri()

@@ -171,8 +171,8 @@ namespace BraroRix
             string DosyaAdi = "Öğrenci Listesi";
             if (MyMessageBox.InputBox("Dosya Adı:", "Excel'e Aktar", ref  DosyaAdi) == DialogResult.OK)
             {
-                // The date part follows the current culture's short date format.
-                string dizin = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + @"\" + DosyaAdi + " - " + DateTime.Now.ToShortDateString() + ".xlsx";
+                // The date part is day.month.year in every culture, so it holds no path separator.
+                string dizin = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + @"\" + DosyaAdi + " - " + DateTime.Now.ToString("dd.MM.yyyy") + ".xlsx";
                 this.gridView1.ExportToXlsx(dizin);
                 DialogResult d = MyMessageBox.MyMboxQuestions("Aktarılan Dosyayı Açılsın Mı?", "");
                 if (d == System.Windows.Forms.DialogResult.Yes)

@@ -67,13 +67,19 @@ namespace BraroRix.Tests
             lookUp.EditValue = DataAccess.Get.GetListBankaHesaplari().Single(b => b.Adi == "Hesap" + id).BankaHesapID;
         }
 
+        // A new POS account with the given rate for one installment; gives its PosID.
+        static int NewPos(float oran)
+        {
+            string name = "Pos" + Guid.NewGuid().ToString("N");
+            Assert.True(DataAccess.Set.SetbankaPosHesabi(new BankaPosHesap { Adi = name, BankaHesapID = 1, FirmaID = Sessions.firmaID, KullaniciID = Sessions.kullaniciID, ListBankaPosTaksit = new System.Collections.Generic.List<BankaPosTaksit> { new BankaPosTaksit { TaksitNo = 1, AylikOran = oran } } }));
+            return DataAccess.Get.GetListBankaPosHesabi().Single(p => p.Adi == name).PosID;
+        }
+
         // Collects by POS or mail order as the student form does: the POS form it opens gets the account with a 2% rate
         // for one installment, that rate row and the commission kind (0 included, 1 excluded), then saves and confirms.
         static bool CollectByPos(FrmOgrenciEkle f, EnumOdemeTur tur, int kind)
         {
-            string name = "Pos" + Guid.NewGuid().ToString("N");
-            Assert.True(DataAccess.Set.SetbankaPosHesabi(new BankaPosHesap { Adi = name, BankaHesapID = 1, FirmaID = Sessions.firmaID, KullaniciID = Sessions.kullaniciID, ListBankaPosTaksit = new System.Collections.Generic.List<BankaPosTaksit> { new BankaPosTaksit { TaksitNo = 1, AylikOran = 2 } } }));
-            int posID = DataAccess.Get.GetListBankaPosHesabi().Single(p => p.Adi == name).PosID;
+            int posID = NewPos(2);
             bool result = false;
             Ui.Modal(() => result = Collect(f, tur, 1000), pos =>
             {
@@ -167,6 +173,25 @@ namespace BraroRix.Tests
         }
 
         [Fact]
+        public void PosSaveNeedsAnInstallmentAndTakesTheRateOfTheAccountPickedLast()
+        {
+            var f = AddStudent(out int id);
+            int first = NewPos(2), second = NewPos(4);
+            Ui.Modal(() => Collect(f, EnumOdemeTur.KrediKarti, 1000), pos =>
+            {
+                Ui.Modal(() => Ui.Call(pos, "btnSave_Click"), Ui.Yes);   // "Pos Seçin"
+                Assert.All(Taksitler(id), r => Assert.True(r["OdemeTar"] is DBNull));
+                Ui.Click(pos, "gridViewPosAccounts", "PosID", first);
+                Ui.Call(pos, "gridViewBankPosInstallments_RowClick", null, null);
+                Ui.Click(pos, "gridViewPosAccounts", "PosID", second);
+                Ui.Modal(() => Ui.Call(pos, "btnSave_Click"), Ui.Yes, Ui.Yes);
+            });
+            DataRow row = Taksitler(id)[0];
+            Assert.Equal(960, Convert.ToDouble(row["Alacak"]));
+            Assert.Equal(second, Convert.ToInt32(Scalar("select PosHesapID from tblBankaPosIslemleri where PosIslemID=" + row["PosIslemID"])));
+        }
+
+        [Fact]
         public void CashAboveTheFocusedInstallmentPaysTheNextOneWithTheRest()
         {
             var f = AddStudent(out int id);
@@ -254,6 +279,21 @@ namespace BraroRix.Tests
             Ui.Call(list, "refreshToolStripMenuItem_Click");
             Assert.Empty(((DataTable)Ui.Field<GridControl>(list, "gridControl1").DataSource).Select("OgrenciID=" + id));
             Assert.Empty(Taksitler(id));
+        }
+
+        [Fact]
+        public void ExcelExportWritesOneFileOnTheDesktopInACultureWithSlashDates()
+        {
+            string name = "Liste" + Guid.NewGuid().ToString("N"), desktop = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try
+            {
+                Ui.Modal(() => Ui.Call(new FrmOgrenciListesi(), "exToolStripMenuItem_Click"), Ui.Type(name), box => box.DialogResult = DialogResult.No);
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            string file = Assert.Single(System.IO.Directory.GetFiles(desktop, name + " - *.xlsx"));
+            System.IO.File.Delete(file);
         }
 
         // Shows the form and opens the editor of the column's cell in the row, as a click on the focused cell does.
