@@ -897,7 +897,7 @@ namespace BraroRix
                 }
             }
 
-            internal static DataTable GetListOda(int katID, bool isBos)
+            internal static DataTable GetListOda(int blokID, bool isBos)
             {
                 using (DataManager.DbManager dbManager = new DataManager.DbManager(Sessions.ConnectionString))
                 {
@@ -923,15 +923,15 @@ namespace BraroRix
 
                     rd.Close();
 
-                   if (katID > 0)
+                   if (blokID > 0)
                     {
                         commandText += " and tblBlok.BlokID=@blokID";
-                        dbManager.DataCommand.Parameters.Add("@blokID", SqlDbType.Int).Value = katID;
+                        dbManager.DataCommand.Parameters.Add("@blokID", SqlDbType.Int).Value = blokID;
                     }
                     if (isBos)
                     {
                         commandText += " and DoluMu=@DoluMu";
-                        dbManager.DataCommand.Parameters.Add("@DoluMu", SqlDbType.Bit).Value = isBos;
+                        dbManager.DataCommand.Parameters.Add("@DoluMu", SqlDbType.Bit).Value = !isBos;
                     }
 
                     return dbManager.GetDataTable(commandText);
@@ -1089,7 +1089,7 @@ namespace BraroRix
                     int Kapasite = Utility.ToInt32(rd["Kapasite"]);
                     int KalanKisiSayisi = Utility.ToInt32(rd["KalanKisiSayisi"]);
                     bool DoluMu = Utility.ToBoolean(rd["DoluMu"]);
-                    if (Kapasite == KalanKisiSayisi && DoluMu == false)
+                    if (Kapasite == KalanKisiSayisi)
                         commandText = "update tblOda set DoluMu=1 where OdaID=" + odaID;
                     else
                         commandText = "update tblOda set DoluMu=0 where OdaID=" + odaID;                        

@@ -10,9 +10,9 @@ namespace BraroRix {
             MyControls.SetGridView(gridViewRooms);
         }
 
-        // The second argument true lists only the rooms whose DoluMu is set.
+        // The rooms whose DoluMu is set (the second argument true would list only the others).
         void GetDataInformations() {
-            gridControlRooms.DataSource = DataAccess.Get.GetListOda(0, true);
+            gridControlRooms.DataSource = Utility.SelectRows(DataAccess.Get.GetListOda(0, false), "DoluMu=true");
         }
     }
 }

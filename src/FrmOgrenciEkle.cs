@@ -143,7 +143,7 @@ namespace BraroRix {
             _ogrenci.ListTaksit = _ogrenciID == 0 ? Sessions.listTaksit = GetTaksitler(odaID, giris, cikis) : null;
             Sessions.Depozit = Utility.ToSingle(txtDeposit.Text);
             if (!DataAccess.Set.SetOgrenci(_ogrenci)) return false;
-            // SetOda flips the full flag, so it runs only for the rooms whose count changed.
+            // SetOda sets the full flag from the room's count, so it runs only for the rooms whose count changed.
             if (odaID != eskiOdaID) {
                 DataAccess.Set.SetOda(odaID);
                 if (eskiOdaID > 0) DataAccess.Set.SetOda(eskiOdaID);

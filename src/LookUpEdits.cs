@@ -149,9 +149,9 @@ namespace BraroRix
             lookUpEdit.Properties.Columns["KatAdi"].Caption = "Kat Adı";
             return lookUpEdit;
         }
-        public static DevExpress.XtraEditors.LookUpEdit FillLookUpOda(DevExpress.XtraEditors.LookUpEdit lookUpEdit, int katID, bool isBos)
+        public static DevExpress.XtraEditors.LookUpEdit FillLookUpOda(DevExpress.XtraEditors.LookUpEdit lookUpEdit, int blokID, bool isBos)
         {
-            lookUpEdit.Properties.DataSource = Get.GetListOda(katID, isBos);
+            lookUpEdit.Properties.DataSource = Get.GetListOda(blokID, isBos);
             lookUpEdit.Properties.DisplayMember = "Adi";
             lookUpEdit.Properties.ValueMember = "OdaID";
             ClearLookUpEditsColumns(lookUpEdit);

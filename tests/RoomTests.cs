@@ -104,9 +104,12 @@ namespace BraroRix.Tests
             int odaID = NewRoom(1, out int blokID);
             Assert.Equal(0, Utility.ToInt32(Row(Grid(new FrmBosOda(), "gridControlRooms"), "OdaID", odaID)["KalanKisiSayisi"]));
             Assert.Null(Row(Grid(new FrmDoluOda(), "gridControlRooms"), "OdaID", odaID));
+            Assert.NotNull(Row(Get.GetListOda(blokID, true), "OdaID", odaID));
 
             Stay(odaID, blokID, DateTime.Today.AddYears(1));
+            Set.SetOda(odaID);   // a second count of the full room keeps it full
             Assert.Null(Row(Grid(new FrmBosOda(), "gridControlRooms"), "OdaID", odaID));
+            Assert.Null(Row(Get.GetListOda(blokID, true), "OdaID", odaID));
             DataRow dolu = Row(Grid(new FrmDoluOda(), "gridControlRooms"), "OdaID", odaID);
             Assert.Equal(1, Utility.ToInt32(dolu["KalanKisiSayisi"]));
             Assert.Equal(1, Utility.ToInt32(dolu["Kapasite"]));
