@@ -282,7 +282,8 @@ namespace BraroRix
                                    (Select tblBankaHesap.Adi From tblBankaHesap where BankaHesapID=tblBankaKrediKart.BankaHesapID) as BankaHesap,
 								  (Select tblFirma.Adi From tblFirma where FirmaID=tblBankaKrediKart.FirmaID) as Firma,
                                    (Select tblKullanici.KullaniciAdi From tblKullanici where KullaniciID=tblBankaKrediKart.KullaniciID) as Kullanici, Adi, SonOdemeGunu, KartLimiti, SilindiMi, KayitTar From tblBankaKrediKart
-                                   Order By Adi";
+                                   Where FirmaID=@firmaid Order By Adi";
+                    dbManager.DataCommand.Parameters.Add("firmaid", SqlDbType.Int).Value = Sessions.firmaID;
                     return dbManager.GetDataTable(commandText);
                 }
             }

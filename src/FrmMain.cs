@@ -76,6 +76,7 @@ namespace BraroRix
         private void krediKartİşlemleriToolStripMenuItem_Click(object sender, EventArgs e)
         {
             FrmBankaKrediKarti wind = new FrmBankaKrediKarti();
+            wind.MdiParent = this;
             wind.Show();
         }
 
