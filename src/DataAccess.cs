@@ -415,9 +415,9 @@ namespace BraroRix
                     {
                         dbManager.DataCommand.Parameters.Clear();
                         commandText = @"select tblAdres.IlID,tblAdres.IlceID,tblAdres.PersonelID,tblAdres.OgrenciID,tblAdres.AdresID,tblAdres.Adres
-                                    from tblIl                  
-                                 inner join tblAdres on tblIl.IlID = tblIl.IlID
-                                 inner join tblIlce on tblIl.IlID = tblIlce.IlceID Where PersonelID=@ogrenciID";
+                                    from tblAdres
+                                 left join tblIl on tblIl.IlID = tblAdres.IlID
+                                 left join tblIlce on tblIlce.IlceID = tblAdres.IlceID Where PersonelID=@ogrenciID";
                         dbManager.DataCommand.Parameters.Add("@ogrenciID", SqlDbType.Int).Value = ogrenciID;
 
                         dataReader = dbManager.GetDataReader(commandText);
@@ -2167,7 +2167,7 @@ namespace BraroRix
                 {
                     string commandText = "Update tblTaksit set SilindiMi=@SilindiMi where taksitID=@taksitID";
                     dbManager.BeginTransaction();
-                    dbManager.DataCommand.Parameters.Add("SilindiMi", SqlDbType.Bit).Value = true;
+                    dbManager.DataCommand.Parameters.Add("SilindiMi", SqlDbType.Bit).Value = v;
                     dbManager.DataCommand.Parameters.Add("taksitID", SqlDbType.Int).Value = installmentID;
 
                     dbManager.RunCommand(commandText);

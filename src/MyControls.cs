@@ -132,7 +132,7 @@ namespace BraroRix
                     Application.DoEvents();
                     Thread.Sleep(1000);
                 }
-                return UploadIcon();
+                return File.Exists(path) ? UploadIcon() : null;
             }
         }
 
@@ -174,9 +174,11 @@ namespace BraroRix
                         sb.Image = System.Drawing.Image.FromFile(filePath);
                     else
                     {
+                        SimpleButton button = sb;
+                        string file = filePath;
                         using (WebClient wc = new WebClient())
                         {
-                            wc.DownloadFileCompleted += new System.ComponentModel.AsyncCompletedEventHandler(wc_DownloadFileCompleted);
+                            wc.DownloadFileCompleted += (s, e) => { try { button.Image = System.Drawing.Image.FromFile(file); } catch (Exception) { } };
                             wc.DownloadFileAsync(
                             new System.Uri("http://downloads.example/elmarerp/update/Images/" + imageName),
                             filePath);
