@@ -53,7 +53,7 @@ namespace BraroRix {
         private void exportExcelToolStripMenuItem_Click(object sender, EventArgs e) {
             string dosyaAdi = Text;
             if (MyMessageBox.InputBox("Dosya Adı:", "Excel'e Aktar", ref dosyaAdi) != DialogResult.OK) return;
-            string dizin = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + @"\" + dosyaAdi + " - " + DateTime.Now.ToShortDateString() + ".xlsx";
+            string dizin = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + @"\" + dosyaAdi + " - " + DateTime.Now.ToString("dd.MM.yyyy") + ".xlsx";
             gridViewPaymentHistory.ExportToXlsx(dizin);
             if (MyMessageBox.MyMboxQuestions("Aktarılan Dosyayı Açılsın Mı?", "") == DialogResult.Yes) Process.Start(dizin);
         }

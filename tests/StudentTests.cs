@@ -282,18 +282,21 @@ namespace BraroRix.Tests
         }
 
         [Fact]
-        public void ExcelExportWritesOneFileOnTheDesktopInACultureWithSlashDates()
+        public void ExcelExportsWriteOneFileOnTheDesktopInACultureWithSlashDates()
         {
-            string name = "Liste" + Guid.NewGuid().ToString("N"), desktop = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+            string desktop = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
             var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
             try
             {
-                Ui.Modal(() => Ui.Call(new FrmOgrenciListesi(), "exToolStripMenuItem_Click"), Ui.Type(name), box => box.DialogResult = DialogResult.No);
+                foreach (var (form, menu) in new (Form, string)[] { (new FrmOgrenciListesi(), "exToolStripMenuItem_Click"), (new FrmOdemesiGecenler(true), "exportExcelToolStripMenuItem_Click") })
+                {
+                    string name = "Liste" + Guid.NewGuid().ToString("N");
+                    Ui.Modal(() => Ui.Call(form, menu), Ui.Type(name), box => box.DialogResult = DialogResult.No);
+                    System.IO.File.Delete(Assert.Single(System.IO.Directory.GetFiles(desktop, name + " - *.xlsx")));
+                }
             }
             finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
-            string file = Assert.Single(System.IO.Directory.GetFiles(desktop, name + " - *.xlsx"));
-            System.IO.File.Delete(file);
         }
 
         // Shows the form and opens the editor of the column's cell in the row, as a click on the focused cell does.
