@@ -30,26 +30,26 @@ namespace BraroRix
                 }
             }
 
-            internal static DataTable GetDataBankaRaporu(int v, DateTime toDateTime, DateTime dateTime)
+            internal static DataTable GetDataBankaRaporu(int kullaniciID, DateTime baslangicTar, DateTime bitisTar)
             {
                 using (DataManager.DbManager dbManager = new DataManager.DbManager(Sessions.ConnectionString))
                 {
                     string commandText = "spGetDataBankaRaporu";
-                    dbManager.DataCommand.Parameters.Add("KullaniciID", SqlDbType.Int).Value = v;
-                    dbManager.DataCommand.Parameters.Add("DateStart", SqlDbType.Date).Value = toDateTime;
-                    dbManager.DataCommand.Parameters.Add("DateFinish", SqlDbType.Date).Value = dateTime;
+                    dbManager.DataCommand.Parameters.Add("KullaniciID", SqlDbType.Int).Value = kullaniciID;
+                    dbManager.DataCommand.Parameters.Add("DateStart", SqlDbType.Date).Value = baslangicTar;
+                    dbManager.DataCommand.Parameters.Add("DateFinish", SqlDbType.Date).Value = bitisTar;
                     dbManager.DataCommand.Parameters.Add("FirmaID", SqlDbType.Int).Value = Sessions.firmaID;
 
                     return dbManager.GetDataTable(commandText, CommandType.StoredProcedure);
                 }
             }
 
-            internal static object GetOdemesiGecenler(bool _isGelen)
+            internal static object GetOdemesiGecenler(bool isGelen)
             {
                 using (DataManager.DbManager dbManager = new DataManager.DbManager(Sessions.ConnectionString))
                 {
                     string commandText = "";
-                    if (_isGelen)
+                    if (isGelen)
                         commandText = " execute [SpOdemesiGecenler] @FirmaID=" + Sessions.firmaID;
                     else
                         commandText = " execute [SpBuGunOdemesiGerekenler] @FirmaID=" + Sessions.firmaID;
@@ -165,14 +165,14 @@ namespace BraroRix
                 }
             }
 
-            internal static object GetGelirGiderKartlari(EnumKartTuru _EnumKartTuru)
+            internal static object GetGelirGiderKartlari(EnumKartTuru enumKartTuru)
             {
                 using (DataManager.DbManager dbManager = new DataManager.DbManager(Sessions.ConnectionString))
                 {
                     string commandText = @"Select GelirGiderKartID, KartAdi, SilindiMi From tblGelirGiderKartlari 
                                    Where KartTurID=@KartTurID and FirmaID=@firmaID
                                    Order By KartAdi";
-                    dbManager.DataCommand.Parameters.Add("@KartTurID", SqlDbType.Int).Value = Utility.ToInt32(_EnumKartTuru);
+                    dbManager.DataCommand.Parameters.Add("@KartTurID", SqlDbType.Int).Value = Utility.ToInt32(enumKartTuru);
                     dbManager.DataCommand.Parameters.Add("@firmaID", SqlDbType.Int).Value = Sessions.firmaID;
                     
                     return dbManager.GetDataTable(commandText);
@@ -351,8 +351,8 @@ namespace BraroRix
 
                 using (DataManager.DbManager dbManager = new DataManager.DbManager(Sessions.ConnectionString))
                 {
-                    string commanText = "Select * From tblIl Order By Adi";
-                    System.Data.SqlClient.SqlDataReader dataReader = dbManager.GetDataReader(commanText);
+                    string commandText = "Select * From tblIl Order By Adi";
+                    System.Data.SqlClient.SqlDataReader dataReader = dbManager.GetDataReader(commandText);
 
                     while (dataReader.Read())
                     {
@@ -372,8 +372,8 @@ namespace BraroRix
 
                 using (DataManager.DbManager dbManager = new DataManager.DbManager(Sessions.ConnectionString))
                 {
-                    string commanText = "Select * From tblIlce Order By Adi";
-                    System.Data.SqlClient.SqlDataReader dataReader = dbManager.GetDataReader(commanText);
+                    string commandText = "Select * From tblIlce Order By Adi";
+                    System.Data.SqlClient.SqlDataReader dataReader = dbManager.GetDataReader(commandText);
 
                     while (dataReader.Read())
                     {
@@ -1089,7 +1089,6 @@ namespace BraroRix
                     DataRow rd = dbManager.GetDataRow(commandText);
                     int Kapasite = Utility.ToInt32(rd["Kapasite"]);
                     int KalanKisiSayisi = Utility.ToInt32(rd["KalanKisiSayisi"]);
-                    bool DoluMu = Utility.ToBoolean(rd["DoluMu"]);
                     if (Kapasite == KalanKisiSayisi)
                         commandText = "update tblOda set DoluMu=1 where OdaID=" + odaID;
                     else
@@ -1215,7 +1214,7 @@ namespace BraroRix
                         dbManager.DataCommand.Parameters.Add("@Borc", System.Data.SqlDbType.Float).Value = borc;
                         dbManager.DataCommand.Parameters.Add("@OdemeTar", System.Data.SqlDbType.Date).Value = odemeTar ?? (object)DBNull.Value;
                         if (odemeTar.HasValue == false)
-                            dbManager.DataCommand.Parameters.Add("@OdemeSaat", System.Data.SqlDbType.Time).Value = (object)DBNull.Value;
+                            dbManager.DataCommand.Parameters.Add("@OdemeSaat", System.Data.SqlDbType.Time).Value = DBNull.Value;
                         dbManager.DataCommand.Parameters.Add("@VadeTar", System.Data.SqlDbType.Date).Value = vadeTar;
                         dbManager.DataCommand.Parameters.Add("@FisNo", System.Data.SqlDbType.Int).Value = fisNo??(object)DBNull.Value;
                         dbManager.DataCommand.Parameters.Add("@Aciklama", System.Data.SqlDbType.VarChar).Value = aciklama;
@@ -1234,7 +1233,7 @@ namespace BraroRix
                         dbManager.DataCommand.Parameters.Add("@Borc", System.Data.SqlDbType.Float).Value = borc;
                         dbManager.DataCommand.Parameters.Add("@OdemeTar", System.Data.SqlDbType.Date).Value = odemeTar ?? (object)DBNull.Value;
                         if (odemeTar.HasValue == false)
-                            dbManager.DataCommand.Parameters.Add("@OdemeSaat", System.Data.SqlDbType.Time).Value = (object)DBNull.Value;
+                            dbManager.DataCommand.Parameters.Add("@OdemeSaat", System.Data.SqlDbType.Time).Value = DBNull.Value;
                         dbManager.DataCommand.Parameters.Add("@VadeTar", System.Data.SqlDbType.Date).Value = vadeTar;
                         dbManager.DataCommand.Parameters.Add("@FisNo", System.Data.SqlDbType.Int).Value = fisNo ?? (object)DBNull.Value;
                         dbManager.DataCommand.Parameters.Add("@Aciklama", System.Data.SqlDbType.VarChar).Value = aciklama;
@@ -1246,7 +1245,6 @@ namespace BraroRix
 
                     int iHesapIslemID = Utility.ToInt32(table.Rows[0]["HesapIslemID"]);
                     int iPosIslemID = Utility.ToInt32(table.Rows[0]["PosIslemID"]);
-                    int iCekIslemID = Utility.ToInt32(table.Rows[0]["CekIslemID"]);
 
                     if (iHesapIslemID > 0)
                     {
@@ -1265,31 +1263,30 @@ namespace BraroRix
                         commandText = "Select Round(ToplamTutar,2) as ToplamTutar, Round(Kesinti,2) as Kesinti, Round(ToplamTutar,2) - Round(Kesinti,2) as Tutar from tblBankaPosIslemleri Where PosIslemID=@PosIslemID";
                         dbManager.DataCommand.Parameters.Add("@PosIslemID", System.Data.SqlDbType.Int).Value = iPosIslemID;
                         DataRow rd = dbManager.GetDataRow(commandText);
-                        float toplamTutar = Utility.ToSingle(rd["ToplamTutar"]);
                         float kesinti = Utility.ToSingle(rd["Kesinti"]);
-                        float iToplam2 = Utility.ToSingle(rd["Tutar"]);
+                        float iPosTutar = Utility.ToSingle(rd["Tutar"]);
                         float iTaksitTutar = Utility.ToSingle(table.Rows[0]["Alacak"]);
-                        bool flag = (iToplam2 != iTaksitTutar);
+                        bool tutarFarkli = (iPosTutar != iTaksitTutar);
                         
-                        float iYuzde = kesinti * 100 / iToplam2;
+                        float iYuzde = kesinti * 100 / iPosTutar;
                                                 
-                        float iTutar1 = alacak;
+                        float iToplamTutar = alacak;
                         float iTutarKesinti = 0;
                         float iTaksitSonuc = 0;
-                        iTutarKesinti = (iTutar1 * iYuzde / 100);
-                        if (flag)
-                            iTaksitSonuc = iTutar1 - iTutarKesinti;
+                        iTutarKesinti = (iToplamTutar * iYuzde / 100);
+                        if (tutarFarkli)
+                            iTaksitSonuc = iToplamTutar - iTutarKesinti;
                         else
                         {
-                            iTaksitSonuc = iTutar1;
+                            iTaksitSonuc = iToplamTutar;
                             if (float.IsNaN(iTutarKesinti))
                                 iTutarKesinti = 0;
-                            iTutar1 = iTaksitSonuc + Utility.ToSingle(iTutarKesinti);
+                            iToplamTutar = iTaksitSonuc + iTutarKesinti;
                         }
 
                         dbManager.DataCommand.Parameters.Clear();
                         commandText = "update tblBankaPosIslemleri Set ToplamTutar=@ToplamTutar, Kesinti=@Kesinti, IslemTar=@IslemTar Where PosIslemID=@PosIslemID";
-                        dbManager.DataCommand.Parameters.Add("@ToplamTutar", System.Data.SqlDbType.Float).Value = iTutar1;
+                        dbManager.DataCommand.Parameters.Add("@ToplamTutar", System.Data.SqlDbType.Float).Value = iToplamTutar;
                         dbManager.DataCommand.Parameters.Add("@Kesinti", System.Data.SqlDbType.Float).Value = iTutarKesinti;
                         dbManager.DataCommand.Parameters.Add("@IslemTar", System.Data.SqlDbType.Date).Value = odemeTar;
                         dbManager.DataCommand.Parameters.Add("@PosIslemID", System.Data.SqlDbType.Int).Value = iPosIslemID;
@@ -1303,7 +1300,7 @@ namespace BraroRix
                     dbManager.DataCommand.Parameters.Add("@Borc", System.Data.SqlDbType.Float).Value = borc;
                     dbManager.DataCommand.Parameters.Add("@OdemeTar", System.Data.SqlDbType.Date).Value = odemeTar ?? (object)DBNull.Value;
                     if (odemeTar.HasValue == false)
-                        dbManager.DataCommand.Parameters.Add("@OdemeSaat", System.Data.SqlDbType.Time).Value = (object)DBNull.Value;
+                        dbManager.DataCommand.Parameters.Add("@OdemeSaat", System.Data.SqlDbType.Time).Value = DBNull.Value;
                     dbManager.DataCommand.Parameters.Add("@VadeTar", System.Data.SqlDbType.Date).Value = vadeTar;
                     dbManager.DataCommand.Parameters.Add("@TaksitNo", System.Data.SqlDbType.Int).Value = taksitNo;
                     dbManager.DataCommand.Parameters.Add("@FisNo", System.Data.SqlDbType.Int).Value = fisNo??(object)DBNull.Value;
@@ -1333,7 +1330,7 @@ namespace BraroRix
                         dbManager.DataCommand.Parameters.Add("@Borc", System.Data.SqlDbType.Float).Value = borc;
                         dbManager.DataCommand.Parameters.Add("@OdemeTar", System.Data.SqlDbType.Date).Value = odemeTar ?? (object)DBNull.Value;
                         if (odemeTar.HasValue == false)
-                            dbManager.DataCommand.Parameters.Add("@OdemeSaat", System.Data.SqlDbType.Time).Value = (object)DBNull.Value;
+                            dbManager.DataCommand.Parameters.Add("@OdemeSaat", System.Data.SqlDbType.Time).Value = DBNull.Value;
                         dbManager.DataCommand.Parameters.Add("@VadeTar", System.Data.SqlDbType.Date).Value = vadeTar;
                         dbManager.DataCommand.Parameters.Add("@FisNo", System.Data.SqlDbType.Int).Value = fisNo ?? (object)DBNull.Value;
                         dbManager.DataCommand.Parameters.Add("@Aciklama", System.Data.SqlDbType.VarChar).Value = aciklama;
@@ -1352,7 +1349,7 @@ namespace BraroRix
                         dbManager.DataCommand.Parameters.Add("@Borc", System.Data.SqlDbType.Float).Value = borc;
                         dbManager.DataCommand.Parameters.Add("@OdemeTar", System.Data.SqlDbType.Date).Value = odemeTar ?? (object)DBNull.Value;
                         if (odemeTar.HasValue == false)
-                            dbManager.DataCommand.Parameters.Add("@OdemeSaat", System.Data.SqlDbType.Time).Value = (object)DBNull.Value;
+                            dbManager.DataCommand.Parameters.Add("@OdemeSaat", System.Data.SqlDbType.Time).Value = DBNull.Value;
                         dbManager.DataCommand.Parameters.Add("@VadeTar", System.Data.SqlDbType.Date).Value = vadeTar;
                         dbManager.DataCommand.Parameters.Add("@FisNo", System.Data.SqlDbType.Int).Value = fisNo ?? (object)DBNull.Value;
                         dbManager.DataCommand.Parameters.Add("@Aciklama", System.Data.SqlDbType.VarChar).Value = aciklama;
@@ -1364,7 +1361,6 @@ namespace BraroRix
 
                     int iHesapIslemID = Utility.ToInt32(table.Rows[0]["HesapIslemID"]);
                     int iPosIslemID = Utility.ToInt32(table.Rows[0]["PosIslemID"]);
-                    int iCekIslemID = Utility.ToInt32(table.Rows[0]["CekIslemID"]);
 
                     if (iHesapIslemID > 0)
                     {
@@ -1383,31 +1379,30 @@ namespace BraroRix
                         commandText = "Select Round(ToplamTutar,2) as ToplamTutar, Round(Kesinti,2) as Kesinti, Round(ToplamTutar,2) - Round(Kesinti,2) as Tutar from tblBankaPosIslemleri Where PosIslemID=@PosIslemID";
                         dbManager.DataCommand.Parameters.Add("@PosIslemID", System.Data.SqlDbType.Int).Value = iPosIslemID;
                         DataRow rd = dbManager.GetDataRow(commandText);
-                        float toplamTutar = Utility.ToSingle(rd["ToplamTutar"]);
                         float kesinti = Utility.ToSingle(rd["Kesinti"]);
-                        float iToplam2 = Utility.ToSingle(rd["Tutar"]);
+                        float iPosTutar = Utility.ToSingle(rd["Tutar"]);
                         float iTaksitTutar = Utility.ToSingle(table.Rows[0]["Alacak"]);
-                        bool flag = (iToplam2 != iTaksitTutar);
+                        bool tutarFarkli = (iPosTutar != iTaksitTutar);
 
-                        float iYuzde = kesinti * 100 / iToplam2;
+                        float iYuzde = kesinti * 100 / iPosTutar;
 
-                        float iTutar1 = alacak;
+                        float iToplamTutar = alacak;
                         float iTutarKesinti = 0;
                         float iTaksitSonuc = 0;
-                        iTutarKesinti = (iTutar1 * iYuzde / 100);
-                        if (flag)
-                            iTaksitSonuc = iTutar1 - iTutarKesinti;
+                        iTutarKesinti = (iToplamTutar * iYuzde / 100);
+                        if (tutarFarkli)
+                            iTaksitSonuc = iToplamTutar - iTutarKesinti;
                         else
                         {
-                            iTaksitSonuc = iTutar1;
+                            iTaksitSonuc = iToplamTutar;
                             if (float.IsNaN(iTutarKesinti))
                                 iTutarKesinti = 0;
-                            iTutar1 = iTaksitSonuc + Utility.ToSingle(iTutarKesinti);
+                            iToplamTutar = iTaksitSonuc + iTutarKesinti;
                         }
 
                         dbManager.DataCommand.Parameters.Clear();
                         commandText = "update tblBankaPosIslemleri Set ToplamTutar=@ToplamTutar, Kesinti=@Kesinti, IslemTar=@IslemTar Where PosIslemID=@PosIslemID";
-                        dbManager.DataCommand.Parameters.Add("@ToplamTutar", System.Data.SqlDbType.Float).Value = iTutar1;
+                        dbManager.DataCommand.Parameters.Add("@ToplamTutar", System.Data.SqlDbType.Float).Value = iToplamTutar;
                         dbManager.DataCommand.Parameters.Add("@Kesinti", System.Data.SqlDbType.Float).Value = iTutarKesinti;
                         dbManager.DataCommand.Parameters.Add("@IslemTar", System.Data.SqlDbType.Date).Value = odemeTar;
                         dbManager.DataCommand.Parameters.Add("@PosIslemID", System.Data.SqlDbType.Int).Value = iPosIslemID;
@@ -1421,7 +1416,7 @@ namespace BraroRix
                     dbManager.DataCommand.Parameters.Add("@Borc", System.Data.SqlDbType.Float).Value = borc;
                     dbManager.DataCommand.Parameters.Add("@OdemeTar", System.Data.SqlDbType.Date).Value = odemeTar ?? (object)DBNull.Value;
                     if (odemeTar.HasValue == false)
-                        dbManager.DataCommand.Parameters.Add("@OdemeSaat", System.Data.SqlDbType.Time).Value = (object)DBNull.Value;
+                        dbManager.DataCommand.Parameters.Add("@OdemeSaat", System.Data.SqlDbType.Time).Value = DBNull.Value;
                     dbManager.DataCommand.Parameters.Add("@VadeTar", System.Data.SqlDbType.Date).Value = vadeTar;
                     dbManager.DataCommand.Parameters.Add("@TaksitNo", System.Data.SqlDbType.Int).Value = taksitNo;
                     dbManager.DataCommand.Parameters.Add("@FisNo", System.Data.SqlDbType.Int).Value = fisNo ?? (object)DBNull.Value;
@@ -1448,7 +1443,7 @@ namespace BraroRix
                             double iTutar = Utility.ToSingle(tbl.Rows[0]["Total"]);
                             if (iTutar > 0)
                             {
-                                if (Utility.ToDouble(fiyat) > iTutar)
+                                if (fiyat > iTutar)
                                 {
                                     fisNumara = Get.GetNewVoucherNumber();
                                     commandText = "update tblTaksit set Alacak=alacak+@t, OdemeTar=@OdemeTar, OdemeSaat=@OdemeSaat, OdemeTurID=@OdemeTurID, TahsilatYapanKullaniciID=@TahsilatYapanKullaniciID, FisNo=@FisNo, Aciklama=@Aciklama where taksitID=@TaksitID";
@@ -1523,7 +1518,6 @@ namespace BraroRix
                     DataRow rd = dbManager.GetDataRow(commandText);
                     int iHesapIslemID = Utility.ToInt32(rd["HesapIslemID"]);
                     int iPosIslemID = Utility.ToInt32(rd["PosIslemID"]);
-                    int iCekIslemID = Utility.ToInt32(rd["CekIslemID"]);
                     float iAlacak = Utility.ToSingle(rd["Alacak"]);
                     float iBorc = Utility.ToSingle(rd["Borc"]);
                     int iOdemeTurId = Utility.ToInt32(rd["OdemeTurID"]);
@@ -1573,7 +1567,7 @@ namespace BraroRix
                 }
             }
 
-            internal static bool SetBankaPosIslemleri(BankaPosIslemleri bankaPosIslemleri, int _ogrenciID, EnumOgrenci enumOgrenci, EnumOdemeTur enumOdemeTur)
+            internal static bool SetBankaPosIslemleri(BankaPosIslemleri bankaPosIslemleri, int ogrenciID, EnumOgrenci enumOgrenci, EnumOdemeTur enumOdemeTur)
             {
                 using (DataManager.DbManager dbManager = new DataManager.DbManager(Sessions.ConnectionString))
                 {
@@ -1602,7 +1596,7 @@ namespace BraroRix
                         commandText += " and CariID=@ID";
                     commandText +=" order by VadeTar";
 
-                    dbManager.DataCommand.Parameters.Add("@ID", SqlDbType.Int).Value = _ogrenciID;
+                    dbManager.DataCommand.Parameters.Add("@ID", SqlDbType.Int).Value = ogrenciID;
 
                     int taksitID = Utility.ToInt32(dbManager.GetExecuteScalar(commandText));
                     dbManager.DataCommand.Parameters.Clear();
@@ -1623,7 +1617,7 @@ namespace BraroRix
                 }
             }
 
-            internal static bool SetBankaHesapIslemleri(Model.BankaHesapIslemleri bankaHesapIslemleri, int _CustomerID, EnumOgrenci enumOgrenci)
+            internal static bool SetBankaHesapIslemleri(Model.BankaHesapIslemleri bankaHesapIslemleri, int customerID, EnumOgrenci enumOgrenci)
             {
                 using (DataManager.DbManager dbManager = new DataManager.DbManager(Sessions.ConnectionString))
                 {
@@ -1651,7 +1645,7 @@ namespace BraroRix
                         commandText += " and CariID=@ID";
                     commandText +=" order by VadeTar";
                     
-                    dbManager.DataCommand.Parameters.Add("@ID", SqlDbType.Int).Value = _CustomerID;
+                    dbManager.DataCommand.Parameters.Add("@ID", SqlDbType.Int).Value = customerID;
                     int taksitID = Utility.ToInt32(dbManager.GetExecuteScalar(commandText));
                     dbManager.DataCommand.Parameters.Clear();
 
@@ -1813,7 +1807,7 @@ namespace BraroRix
                     dbManager.DataCommand.Parameters.Add("@FirmaID", SqlDbType.Int).Value = bankaHesapIslemleri.FirmaID;
                     dbManager.DataCommand.Parameters.Add("@KullaniciID", SqlDbType.Int).Value = bankaHesapIslemleri.KullaniciID;
 
-                    int result = dbManager.RunCommand(commandText);                 
+                    dbManager.RunCommand(commandText);
                     return dbManager.CommitTransaction();
                 }
             }
@@ -1975,13 +1969,13 @@ namespace BraroRix
 
         public class Delete
         {
-            internal static bool DeleteBankaHesabi(int bankAccountID, bool v)
+            internal static bool DeleteBankaHesabi(int bankAccountID, bool silindiMi)
             {
                 using (DataManager.DbManager dbManager = new DataManager.DbManager(Sessions.ConnectionString))
                 {
                     string commandText = "Update tblBankaHesap set SilindiMi=@SilindiMi where bankaHesapID=@bankaHesapID";
                     dbManager.BeginTransaction();
-                    dbManager.DataCommand.Parameters.Add("SilindiMi", SqlDbType.Bit).Value = v;
+                    dbManager.DataCommand.Parameters.Add("SilindiMi", SqlDbType.Bit).Value = silindiMi;
                     dbManager.DataCommand.Parameters.Add("bankaHesapID", SqlDbType.Int).Value = bankAccountID;
 
                     dbManager.RunCommand(commandText);
@@ -1989,13 +1983,13 @@ namespace BraroRix
                 }
             }
 
-            internal static bool DeleteBankaKrediKarti(int creditCardID, bool v)
+            internal static bool DeleteBankaKrediKarti(int creditCardID, bool silindiMi)
             {
                 using (DataManager.DbManager dbManager = new DataManager.DbManager(Sessions.ConnectionString))
                 {
                     string commandText = "Update tblBankaKrediKart set SilindiMi=@SilindiMi where krediKartID=@krediKartID";
                     dbManager.BeginTransaction();
-                    dbManager.DataCommand.Parameters.Add("SilindiMi", SqlDbType.Bit).Value = v;
+                    dbManager.DataCommand.Parameters.Add("SilindiMi", SqlDbType.Bit).Value = silindiMi;
                     dbManager.DataCommand.Parameters.Add("krediKartID", SqlDbType.Int).Value = creditCardID;
 
                     dbManager.RunCommand(commandText);
@@ -2003,13 +1997,13 @@ namespace BraroRix
                 }
             }
 
-            internal static bool DeleteBankaPosHesabi(int posID, bool v)
+            internal static bool DeleteBankaPosHesabi(int posID, bool silindiMi)
             {
                 using (DataManager.DbManager dbManager = new DataManager.DbManager(Sessions.ConnectionString))
                 {
                     string commandText = "Update tblBankaPosTaksit set SilindiMi=@SilindiMi where posID=@posID";
                     dbManager.BeginTransaction();
-                    dbManager.DataCommand.Parameters.Add("SilindiMi", SqlDbType.Bit).Value = v;
+                    dbManager.DataCommand.Parameters.Add("SilindiMi", SqlDbType.Bit).Value = silindiMi;
                     dbManager.DataCommand.Parameters.Add("posID", SqlDbType.Int).Value = posID;
 
                     dbManager.RunCommand(commandText);
@@ -2056,13 +2050,13 @@ namespace BraroRix
                 }
             }
 
-            internal static bool DeleteKat(int v)
+            internal static bool DeleteKat(int katID)
             {
                 using (DataManager.DbManager dbManager = new DataManager.DbManager(Sessions.ConnectionString))
                 {
                     string commandText = "update tblKat set Silindimi=1 where KatID=@KatID";
                     dbManager.BeginTransaction();
-                    dbManager.DataCommand.Parameters.Add("@KatID", SqlDbType.Int).Value = v;
+                    dbManager.DataCommand.Parameters.Add("@KatID", SqlDbType.Int).Value = katID;
                    
                     dbManager.RunCommand(commandText);
                     return dbManager.CommitTransaction();
@@ -2112,18 +2106,18 @@ namespace BraroRix
 
             }
 
-            internal static bool DeletePersonel(int personelID, bool v)
+            internal static bool DeletePersonel(int personelID, bool silindiMi)
             {
                 using (DataManager.DbManager dbManager = new DataManager.DbManager(Sessions.ConnectionString))
                 {
                     dbManager.BeginTransaction();
 
                     string commandText = "update tblPersonel set SilindiMi=@SilindiMi where PersonelID=@PersonelID";
-                    dbManager.DataCommand.Parameters.Add("SilindiMi", SqlDbType.Bit).Value = v;
+                    dbManager.DataCommand.Parameters.Add("SilindiMi", SqlDbType.Bit).Value = silindiMi;
                     dbManager.DataCommand.Parameters.Add("PersonelID", SqlDbType.Int).Value = personelID;
                     dbManager.RunCommand(commandText);
 
-                    if (v)
+                    if (silindiMi)
                     {
                         commandText = "Update tblPersonelMaasIslemleri set SilindiMi=@SilindiMi where PersonelID=@PersonelID";
                         dbManager.RunCommand(commandText);
@@ -2148,26 +2142,26 @@ namespace BraroRix
                 }
             }
 
-            internal static bool DeletePersonelMaas(int salaryID, bool v)
+            internal static bool DeletePersonelMaas(int salaryID, bool silindiMi)
             {
                 using (DataManager.DbManager dbManager = new DataManager.DbManager(Sessions.ConnectionString))
                 {
                     string commandText = "Update tblPersonelMaasIslemleri set SilindiMi=@SilindiMi where MaasIslemID=@MaasIslemID";
                     dbManager.BeginTransaction();
-                    dbManager.DataCommand.Parameters.Add("@SilindiMi", SqlDbType.Bit).Value = v;
+                    dbManager.DataCommand.Parameters.Add("@SilindiMi", SqlDbType.Bit).Value = silindiMi;
                     dbManager.DataCommand.Parameters.Add("@MaasIslemID", SqlDbType.Int).Value = salaryID;
                     dbManager.RunCommand(commandText);
                     return dbManager.CommitTransaction();
                 }
             }
 
-            internal static bool DeleteTaksit(int installmentID, bool v)
+            internal static bool DeleteTaksit(int installmentID, bool silindiMi)
             {
                 using (DataManager.DbManager dbManager = new DataManager.DbManager(Sessions.ConnectionString))
                 {
                     string commandText = "Update tblTaksit set SilindiMi=@SilindiMi where taksitID=@taksitID";
                     dbManager.BeginTransaction();
-                    dbManager.DataCommand.Parameters.Add("SilindiMi", SqlDbType.Bit).Value = v;
+                    dbManager.DataCommand.Parameters.Add("SilindiMi", SqlDbType.Bit).Value = silindiMi;
                     dbManager.DataCommand.Parameters.Add("taksitID", SqlDbType.Int).Value = installmentID;
 
                     dbManager.RunCommand(commandText);
