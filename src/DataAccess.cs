@@ -633,7 +633,7 @@ namespace BraroRix
                 }
             }
 
-            public static List<BankaKrediKart> GetListBankaKreditKart()
+            public static List<BankaKrediKart> GetListBankaKrediKart()
             {
                 List<BankaKrediKart> bankaList = new List<BankaKrediKart>();
 
@@ -1715,7 +1715,7 @@ namespace BraroRix
                 }
             }
 
-            internal static bool SetbankaPosHesabi(BankaPosHesap bankaPosHesap)
+            internal static bool SetBankaPosHesabi(BankaPosHesap bankaPosHesap)
             {
                 using (DataManager.DbManager dbManager = new DataManager.DbManager(Sessions.ConnectionString))
                 {
@@ -1724,7 +1724,7 @@ namespace BraroRix
                                      
                     if (bankaPosHesap.PosID > 0)
                     {
-                        return UpdateBanakaPosHesabi(bankaPosHesap);
+                        return UpdateBankaPosHesabi(bankaPosHesap);
                     }                    
                     dbManager.BeginTransaction();
                     dbManager.DataCommand.Parameters.Add("@Adi", SqlDbType.VarChar).Value = Utility.GetNullOrValue(bankaPosHesap.Adi);
@@ -1754,7 +1754,7 @@ namespace BraroRix
                 }
             }
 
-            private static bool UpdateBanakaPosHesabi(BankaPosHesap bankaPosHesap)
+            private static bool UpdateBankaPosHesabi(BankaPosHesap bankaPosHesap)
             {
                 using (DataManager.DbManager dbManager = new DataManager.DbManager(Sessions.ConnectionString))
                 {

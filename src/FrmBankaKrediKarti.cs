@@ -12,7 +12,7 @@ namespace BraroRix {
         public FrmBankaKrediKarti() {
             InitializeComponent();
             MyControls.SetForm(this);
-            LookUpEdits.FillLookUpBankaHeaplari(lookUpBankAccount);
+            LookUpEdits.FillLookUpBankaHesaplari(lookUpBankAccount);
             GetDataInformations();
             MyControls.SetGridView(gridViewCreditCards);
         }
@@ -31,7 +31,7 @@ namespace BraroRix {
         private void gridViewCreditCards_RowClick(object sender, DevExpress.XtraGrid.Views.Grid.RowClickEventArgs e) {
             if (gridViewCreditCards.GetFocusedRow() == null) return;
             int id = Utility.ToInt32(gridViewCreditCards.GetFocusedRowCellValue(colCreditCardID));
-            BankaKrediKart kart = DataAccess.Get.GetListBankaKreditKart().FirstOrDefault(u => u.KrediKartID == id);
+            BankaKrediKart kart = DataAccess.Get.GetListBankaKrediKart().FirstOrDefault(u => u.KrediKartID == id);
             if (kart == null) return;
             _krediKartID = kart.KrediKartID;
             lookUpBankAccount.EditValue = kart.BankaHesapID;

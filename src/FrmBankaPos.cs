@@ -13,7 +13,7 @@ namespace BraroRix {
         public FrmBankaPos() {
             InitializeComponent();
             MyControls.SetForm(this);
-            LookUpEdits.FillLookUpBankaHeaplari(lookUpBankAccount);
+            LookUpEdits.FillLookUpBankaHesaplari(lookUpBankAccount);
             GetDataInformations();
             MyControls.SetGridView(gridViewPosAccounts);
             MyControls.SetGridView(gridViewInstallments);
@@ -96,7 +96,7 @@ namespace BraroRix {
                 KullaniciID = Sessions.kullaniciID,
                 ListBankaPosTaksit = _listTaksit
             };
-            if (DataAccess.Set.SetbankaPosHesabi(pos)) {
+            if (DataAccess.Set.SetBankaPosHesabi(pos)) {
                 ClearFields();
                 GetDataInformations();
             }

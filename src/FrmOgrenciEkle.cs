@@ -24,7 +24,7 @@ namespace BraroRix {
             LookUpEdits.FillLookUpEntity(lookUpPaymentType, 2, "Ödeme Türü");
             LookUpEdits.FillLookUpIl(lookUpIl);
             LookUpEdits.FillLookUpBlok(lookUpBlock);
-            LookUpEdits.FillLookUpBankaHeaplari(lookUpBankAccount);
+            LookUpEdits.FillLookUpBankaHesaplari(lookUpBankAccount);
             dateEntry.EditValue = dateCollection.EditValue = DateTime.Today;
         }
 

@@ -24,7 +24,7 @@ namespace BraroRix {
         }
 
         void FillLookUpEdits() {
-            LookUpEdits.FillLookUpBankaHeaplari(lookUpBankAccount);
+            LookUpEdits.FillLookUpBankaHesaplari(lookUpBankAccount);
             // Group 6 holds every bank transaction type; 17/20 are deposit/withdraw, 19/21 the cash box transfers.
             int[] types = _enumBankaIslemTurleri == EnumBankaIslemTurleri.ParaTransfer ? new[] { 19, 21 } : new[] { 17, 20 };
             LookUpEdits.FillLookUpEntity(lookUpTransactionType, 6, "İşlem Türü");

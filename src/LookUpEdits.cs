@@ -89,7 +89,7 @@ namespace BraroRix
             lookUpEdit.Properties.Columns["Adi"].Caption = "Banka";
             return lookUpEdit;
         }
-        public static DevExpress.XtraEditors.LookUpEdit FillLookUpBankaHeaplari(DevExpress.XtraEditors.LookUpEdit lookUpEdit)
+        public static DevExpress.XtraEditors.LookUpEdit FillLookUpBankaHesaplari(DevExpress.XtraEditors.LookUpEdit lookUpEdit)
         {
             lookUpEdit.Properties.DataSource = Get.GetListBankaHesaplari();
             lookUpEdit.Properties.DisplayMember = "Adi";
@@ -99,9 +99,9 @@ namespace BraroRix
             lookUpEdit.Properties.Columns["Adi"].Caption = "Banka Hesabı";
             return lookUpEdit;
         }
-        public static DevExpress.XtraEditors.LookUpEdit FillLookUpBankaKreditKart(DevExpress.XtraEditors.LookUpEdit lookUpEdit)
+        public static DevExpress.XtraEditors.LookUpEdit FillLookUpBankaKrediKart(DevExpress.XtraEditors.LookUpEdit lookUpEdit)
         {
-            lookUpEdit.Properties.DataSource = Get.GetListBankaKreditKart();
+            lookUpEdit.Properties.DataSource = Get.GetListBankaKrediKart();
             lookUpEdit.Properties.DisplayMember = "Adi";
             lookUpEdit.Properties.ValueMember = "KrediKartID";
             ClearLookUpEditsColumns(lookUpEdit);

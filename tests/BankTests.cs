@@ -119,12 +119,12 @@ namespace BraroRix.Tests
                 Ui.Field<TextEdit>(form, "txtLimit").Text = "5000";
                 Assert.True(DataAccess.Set.SetBankaKrediKarti(new BankaKrediKart { BankaHesapID = hesapID, Adi = "Başka Firmanın Kartı", FirmaID = Sessions.firmaID + 1 }));
                 Ui.Call(form, "btnSave_Click");
-                BankaKrediKart kart = DataAccess.Get.GetListBankaKreditKart().Single(u => u.Adi == "Kart Test");
+                BankaKrediKart kart = DataAccess.Get.GetListBankaKrediKart().Single(u => u.Adi == "Kart Test");
                 Assert.Equal(new object[] { hesapID, (byte)15, 5000f }, new object[] { kart.BankaHesapID, kart.SonOdemeGunu, kart.KartLimiti });
                 Assert.Single(Grid(form, "gridControlCreditCards").Select("KrediKartID=" + kart.KrediKartID));
                 Assert.Empty(Grid(form, "gridControlCreditCards").Select("Adi='Başka Firmanın Kartı'"));
                 Assert.True(DataAccess.Delete.DeleteBankaKrediKarti(kart.KrediKartID, true));
-                Assert.DoesNotContain(DataAccess.Get.GetListBankaKreditKart(), u => u.KrediKartID == kart.KrediKartID);
+                Assert.DoesNotContain(DataAccess.Get.GetListBankaKrediKart(), u => u.KrediKartID == kart.KrediKartID);
             }
         }
 

@@ -63,7 +63,7 @@ namespace BraroRix.Tests
         static void SetBankAccount(FrmOgrenciEkle f, int id)
         {
             Assert.True(DataAccess.Set.SetBankaHesap(new BankaHesap { BankaID = 1, Adi = "Hesap" + id, FirmaID = Sessions.firmaID, KullaniciID = Sessions.kullaniciID }));
-            var lookUp = LookUpEdits.FillLookUpBankaHeaplari(Ui.Field<LookUpEdit>(f, "lookUpBankAccount"));
+            var lookUp = LookUpEdits.FillLookUpBankaHesaplari(Ui.Field<LookUpEdit>(f, "lookUpBankAccount"));
             lookUp.EditValue = DataAccess.Get.GetListBankaHesaplari().Single(b => b.Adi == "Hesap" + id).BankaHesapID;
         }
 
@@ -71,7 +71,7 @@ namespace BraroRix.Tests
         static int NewPos(float oran)
         {
             string name = "Pos" + Guid.NewGuid().ToString("N");
-            Assert.True(DataAccess.Set.SetbankaPosHesabi(new BankaPosHesap { Adi = name, BankaHesapID = 1, FirmaID = Sessions.firmaID, KullaniciID = Sessions.kullaniciID, ListBankaPosTaksit = new System.Collections.Generic.List<BankaPosTaksit> { new BankaPosTaksit { TaksitNo = 1, AylikOran = oran } } }));
+            Assert.True(DataAccess.Set.SetBankaPosHesabi(new BankaPosHesap { Adi = name, BankaHesapID = 1, FirmaID = Sessions.firmaID, KullaniciID = Sessions.kullaniciID, ListBankaPosTaksit = new System.Collections.Generic.List<BankaPosTaksit> { new BankaPosTaksit { TaksitNo = 1, AylikOran = oran } } }));
             return DataAccess.Get.GetListBankaPosHesabi().Single(p => p.Adi == name).PosID;
         }
 
