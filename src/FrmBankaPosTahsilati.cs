@@ -1,7 +1,6 @@
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using static BraroRix.DataAccess;
-using BraroRix.Library;
 using BraroRix.Model;
 using System;
 using System.Data;
@@ -70,27 +69,25 @@ namespace BraroRix
             else
             {
                 // Index 0 is the "Dahil" (included) item of the radio group.
-                bool ıncludeCommission = radioGroupCommissionKind.SelectedIndex ==0;
+                bool includeCommission = radioGroupCommissionKind.SelectedIndex ==0;
                 float takenTotal = Utility.ToSingle(txtTakenTotal.Text);
-                float posCommission = Utility.ToSingle(gridViewBankPosInstallments.GetFocusedRowCellValue(this.colPosMonthlyRate));
-                this.lblBankCommission.Text = "% " + posCommission.ToString();
-                float total = 0;
-                float bankCommission = 0;
-                // Here total is the commission itself, and bankCommission ends up holding the
-                // amount shown as credited to the account.
-                total = takenTotal * posCommission / 100;
-                if (ıncludeCommission)
-                    bankCommission = takenTotal - total;
+                float commissionRate = Utility.ToSingle(gridViewBankPosInstallments.GetFocusedRowCellValue(this.colPosMonthlyRate));
+                this.lblBankCommission.Text = "% " + commissionRate.ToString();
+                float commission = 0;
+                float accountTotal = 0;
+                commission = takenTotal * commissionRate / 100;
+                if (includeCommission)
+                    accountTotal = takenTotal - commission;
                 else
                 {
-                    bankCommission = takenTotal;
-                    takenTotal = bankCommission + total;//commission is including taken total
+                    accountTotal = takenTotal;
+                    takenTotal = accountTotal + commission;//commission is including taken total
                 }
                 // btnSave_Click reads these values back by splitting the label text on a space, so
                 // the number must stay first and be followed by " ₺".
-                this.lblBankCommissionTotal.Text = Utility.ToFormatMoney(total) + " ₺";
+                this.lblBankCommissionTotal.Text = Utility.ToFormatMoney(commission) + " ₺";
                 this.lblCardTotal.Text = Utility.ToFormatMoney(takenTotal) + " ₺";
-                this.lblAccountTotal.Text = Utility.ToFormatMoney(bankCommission) + " ₺";
+                this.lblAccountTotal.Text = Utility.ToFormatMoney(accountTotal) + " ₺";
             }
         }
 
@@ -107,9 +104,9 @@ namespace BraroRix
             int posID = Utility.ToInt32(gridViewPosAccounts.GetFocusedRowCellValue(colPosID));
             // The installment list comes from the model list matched by PosID, not from the grid's
             // DataTable.
-            Model.BankaPosHesap product = Get.GetListBankaPosHesabi().FirstOrDefault(u => u.PosID == posID);
-            if (product == null) return;
-            gridControlBankPosInstallments.DataSource = product.ListBankaPosTaksit;
+            Model.BankaPosHesap posHesap = Get.GetListBankaPosHesabi().FirstOrDefault(u => u.PosID == posID);
+            if (posHesap == null) return;
+            gridControlBankPosInstallments.DataSource = posHesap.ListBankaPosTaksit;
         }
 
         /// <summary>
@@ -149,9 +146,8 @@ namespace BraroRix
             }
             if (isError) return;
             CalculateTotals();
-            DialogResult result = MyMessageBox.MyMboxConfirm();
-            if (!(result == DialogResult.Yes)) return;
-            BankaPosIslemleri BankaPosIslemleri = new BankaPosIslemleri()
+            if (MyMessageBox.MyMboxConfirm() != DialogResult.Yes) return;
+            BankaPosIslemleri bankaPosIslemleri = new BankaPosIslemleri()
             {
                 Aciklama = txtDescription.Text,
                 IslemTar = Utility.ToDateTime(dateTransactionDate.EditValue),
@@ -162,7 +158,7 @@ namespace BraroRix
                 TaksitSayisi=Utility.ToByte(gridViewBankPosInstallments.GetFocusedRowCellValue(colPosIntallmentNumber)),
                 ToplamTutar = Utility.ToSingle(Regex.Split(lblCardTotal.Text, " ")[0]),                
             };
-            if (Set.SetBankaPosIslemleri(BankaPosIslemleri, _ogrenciID, _EnumOgrenci, _EnumOdemeTur))
+            if (Set.SetBankaPosIslemleri(bankaPosIslemleri, _ogrenciID, _EnumOgrenci, _EnumOdemeTur))
             {
                 MyMessageBox.MyMboxInformation("Tahsilat Yapıldı.","");                
                 DialogResult = DialogResult.OK;

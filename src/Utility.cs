@@ -35,6 +35,3 @@ namespace BraroRix
         }
     }
 }
-
-// FrmBankaPosTahsilati names this namespace in a using; Utility itself lives in BraroRix.
-namespace BraroRix.Library { }
