@@ -41,14 +41,14 @@ namespace BraroRix
         private DevExpress.XtraEditors.Repository.RepositoryItemTimeEdit repositoryItemTimeEdit1;
         private DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit repositoryItemPictureEdit1;
         private RepositoryItemMemoEdit repositoryItemMemoEdit1;
-        private ToolStripMenuItem exToolStripMenuItem;
+        private ToolStripMenuItem exportExcelToolStripMenuItem;
         private GridColumn Aciklama;
         private GridColumn ToplamBorc;
         private GridColumn colOda;
         private GridColumn colGelisTarihi;
         private GridColumn colCikisTarihi;
-        private GridColumn gridColumn2;
-        private GridColumn gridColumn1;
+        private GridColumn colZimmet;
+        private GridColumn colDepozit;
         private IContainer components = null;
 
         public FrmOgrenciListesi()
@@ -72,8 +72,7 @@ namespace BraroRix
         {
             // With no focused row there is nothing to delete, so no question is asked.
             if (this.gridView1.GetFocusedRow() == null) return;
-            DialogResult d = MyMessageBox.MyMboxQuestions("Seçili Öğrenciyi Silmek İstediğinize Emin Misiniz?" + Environment.NewLine + "Taksitlerde Silinecektir. Silinen Taksitler Geri Alınamaz.", "");
-            if (d != System.Windows.Forms.DialogResult.Yes) return;
+            if (MyMessageBox.MyMboxQuestions("Seçili Öğrenciyi Silmek İstediğinize Emin Misiniz?" + Environment.NewLine + "Taksitlerde Silinecektir. Silinen Taksitler Geri Alınamaz.", "") != DialogResult.Yes) return;
             // The student is identified by the OgrenciID field behind the focused row, not by the
             // row's position.
             int ogrID = Utility.ToInt32(this.gridView1.GetFocusedRowCellValue(this.colStudentID));
@@ -88,8 +87,8 @@ namespace BraroRix
 
         private void editFocusedRowToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            int d = Utility.ToInt32(this.gridView1.GetFocusedRowCellValue(this.colStudentID));
-            FrmOgrenciEkle frm = new FrmOgrenciEkle(d)
+            int ogrenciID = Utility.ToInt32(this.gridView1.GetFocusedRowCellValue(this.colStudentID));
+            FrmOgrenciEkle frm = new FrmOgrenciEkle(ogrenciID)
             {
                 MdiParent = Application.OpenForms["FrmMain"] as FrmMain
             };
@@ -166,16 +165,15 @@ namespace BraroRix
             this.getData();
         }
 
-        private void exToolStripMenuItem_Click(object sender, EventArgs e)
+        private void exportExcelToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string DosyaAdi = "Öğrenci Listesi";
-            if (MyMessageBox.InputBox("Dosya Adı:", "Excel'e Aktar", ref  DosyaAdi) == DialogResult.OK)
+            string dosyaAdi = "Öğrenci Listesi";
+            if (MyMessageBox.InputBox("Dosya Adı:", "Excel'e Aktar", ref dosyaAdi) == DialogResult.OK)
             {
                 // The date part is day.month.year in every culture, so it holds no path separator.
-                string dizin = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + @"\" + DosyaAdi + " - " + DateTime.Now.ToString("dd.MM.yyyy") + ".xlsx";
+                string dizin = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + @"\" + dosyaAdi + " - " + DateTime.Now.ToString("dd.MM.yyyy") + ".xlsx";
                 this.gridView1.ExportToXlsx(dizin);
-                DialogResult d = MyMessageBox.MyMboxQuestions("Aktarılan Dosyayı Açılsın Mı?", "");
-                if (d == System.Windows.Forms.DialogResult.Yes)
+                if (MyMessageBox.MyMboxQuestions("Aktarılan Dosyayı Açılsın Mı?", "") == DialogResult.Yes)
                 {
                     // The file is opened by the shell with whatever application is associated with
                     // .xlsx.
@@ -202,7 +200,7 @@ namespace BraroRix
             this.deletedSelectedRowToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.reportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.refreshToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.exToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.exportExcelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.colStudentID = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colTcNo = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -223,8 +221,8 @@ namespace BraroRix
             this.colCikisTarihi = new DevExpress.XtraGrid.Columns.GridColumn();
             this.repositoryItemTimeEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemTimeEdit();
             this.repositoryItemPictureEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit();
-            this.gridColumn1 = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridColumn2 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colDepozit = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colZimmet = new DevExpress.XtraGrid.Columns.GridColumn();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).BeginInit();
             this.contextMenuStrip1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gridView1)).BeginInit();
@@ -256,7 +254,7 @@ namespace BraroRix
             this.deletedSelectedRowToolStripMenuItem,
             this.reportToolStripMenuItem,
             this.refreshToolStripMenuItem,
-            this.exToolStripMenuItem});
+            this.exportExcelToolStripMenuItem});
             this.contextMenuStrip1.Name = "contextMenuStrip1";
             this.contextMenuStrip1.Size = new System.Drawing.Size(256, 114);
             // 
@@ -288,18 +286,18 @@ namespace BraroRix
             this.refreshToolStripMenuItem.Text = "Yenile";
             this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
             // 
-            // exToolStripMenuItem
+            // exportExcelToolStripMenuItem
             // 
-            this.exToolStripMenuItem.Name = "exToolStripMenuItem";
-            this.exToolStripMenuItem.Size = new System.Drawing.Size(255, 22);
-            this.exToolStripMenuItem.Text = "Excel\'e Aktar";
-            this.exToolStripMenuItem.Click += new System.EventHandler(this.exToolStripMenuItem_Click);
+            this.exportExcelToolStripMenuItem.Name = "exportExcelToolStripMenuItem";
+            this.exportExcelToolStripMenuItem.Size = new System.Drawing.Size(255, 22);
+            this.exportExcelToolStripMenuItem.Text = "Excel\'e Aktar";
+            this.exportExcelToolStripMenuItem.Click += new System.EventHandler(this.exportExcelToolStripMenuItem_Click);
             // 
             // gridView1
             // 
             this.gridView1.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
-            this.gridColumn2,
-            this.gridColumn1,
+            this.colZimmet,
+            this.colDepozit,
             this.colStudentID,
             this.colTcNo,
             this.colName,
@@ -484,21 +482,21 @@ namespace BraroRix
             // 
             this.repositoryItemPictureEdit1.Name = "repositoryItemPictureEdit1";
             // 
-            // gridColumn1
+            // colDepozit
             // 
-            this.gridColumn1.Caption = "Depozit";
-            this.gridColumn1.FieldName = "Depozit";
-            this.gridColumn1.Name = "gridColumn1";
-            this.gridColumn1.Visible = true;
-            this.gridColumn1.VisibleIndex = 4;
+            this.colDepozit.Caption = "Depozit";
+            this.colDepozit.FieldName = "Depozit";
+            this.colDepozit.Name = "colDepozit";
+            this.colDepozit.Visible = true;
+            this.colDepozit.VisibleIndex = 4;
             // 
-            // gridColumn2
+            // colZimmet
             // 
-            this.gridColumn2.Caption = "Zimmet";
-            this.gridColumn2.FieldName = "Zimmet";
-            this.gridColumn2.Name = "gridColumn2";
-            this.gridColumn2.Visible = true;
-            this.gridColumn2.VisibleIndex = 8;
+            this.colZimmet.Caption = "Zimmet";
+            this.colZimmet.FieldName = "Zimmet";
+            this.colZimmet.Name = "colZimmet";
+            this.colZimmet.Visible = true;
+            this.colZimmet.VisibleIndex = 8;
             // 
             // FrmOgrenciListesi
             // 

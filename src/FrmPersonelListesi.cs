@@ -27,8 +27,7 @@ namespace BraroRix {
 
         private void deleteSelectedRowToolStripMenuItem_Click(object sender, EventArgs e) {
             if (gridViewStaff.GetFocusedRow() == null) return;
-            DialogResult d = MyMessageBox.MyMboxQuestions("Seçili Personeli Silmek İstediğinize Emin Misiniz?" + Environment.NewLine + "Maaş İşlemleri de Silinecektir.", "");
-            if (d != DialogResult.Yes) return;
+            if (MyMessageBox.MyMboxQuestions("Seçili Personeli Silmek İstediğinize Emin Misiniz?" + Environment.NewLine + "Maaş İşlemleri de Silinecektir.", "") != DialogResult.Yes) return;
             if (DataAccess.Delete.DeletePersonel(Utility.ToInt32(gridViewStaff.GetFocusedRowCellValue(colStaffID)), true))
                 GetDataInformations();
         }

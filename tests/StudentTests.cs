@@ -289,7 +289,7 @@ namespace BraroRix.Tests
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
             try
             {
-                foreach (var (form, menu) in new (Form, string)[] { (new FrmOgrenciListesi(), "exToolStripMenuItem_Click"), (new FrmOdemesiGecenler(true), "exportExcelToolStripMenuItem_Click") })
+                foreach (var (form, menu) in new (Form, string)[] { (new FrmOgrenciListesi(), "exportExcelToolStripMenuItem_Click"), (new FrmOdemesiGecenler(true), "exportExcelToolStripMenuItem_Click") })
                 {
                     string name = "Liste" + Guid.NewGuid().ToString("N");
                     Ui.Modal(() => Ui.Call(form, menu), Ui.Type(name), box => box.DialogResult = DialogResult.No);
