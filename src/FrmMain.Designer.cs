@@ -56,7 +56,7 @@ namespace BraroRix
             this.gelirEkleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.giderEkleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.pERSONELToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.peToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.personelİşlemleriToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.maaşİşlemleriToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.personelListesiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             ((System.ComponentModel.ISupportInitialize)(this.documentManager1)).BeginInit();
@@ -269,7 +269,7 @@ namespace BraroRix
             // pERSONELToolStripMenuItem
             // 
             this.pERSONELToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.peToolStripMenuItem,
+            this.personelİşlemleriToolStripMenuItem,
             this.maaşİşlemleriToolStripMenuItem,
             this.personelListesiToolStripMenuItem});
             this.pERSONELToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("pERSONELToolStripMenuItem.Image")));
@@ -278,12 +278,12 @@ namespace BraroRix
             this.pERSONELToolStripMenuItem.Size = new System.Drawing.Size(148, 54);
             this.pERSONELToolStripMenuItem.Text = "PERSONEL";
             // 
-            // peToolStripMenuItem
+            // personelİşlemleriToolStripMenuItem
             // 
-            this.peToolStripMenuItem.Name = "peToolStripMenuItem";
-            this.peToolStripMenuItem.Size = new System.Drawing.Size(208, 26);
-            this.peToolStripMenuItem.Text = "Personel İşlemleri";
-            this.peToolStripMenuItem.Click += new System.EventHandler(this.peToolStripMenuItem_Click);
+            this.personelİşlemleriToolStripMenuItem.Name = "personelİşlemleriToolStripMenuItem";
+            this.personelİşlemleriToolStripMenuItem.Size = new System.Drawing.Size(208, 26);
+            this.personelİşlemleriToolStripMenuItem.Text = "Personel İşlemleri";
+            this.personelİşlemleriToolStripMenuItem.Click += new System.EventHandler(this.personelİşlemleriToolStripMenuItem_Click);
             // 
             // maaşİşlemleriToolStripMenuItem
             // 
@@ -341,7 +341,7 @@ namespace BraroRix
         private System.Windows.Forms.ToolStripMenuItem posİşlemleriToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem krediKartİşlemleriToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem bankaİşlemRaporuToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem peToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem personelİşlemleriToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem maaşİşlemleriToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem personelListesiToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem genelKasaToolStripMenuItem;

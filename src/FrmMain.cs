@@ -5,7 +5,7 @@ namespace BraroRix
 {
     public partial class FrmMain : System.Windows.Forms.Form
     {
-        private readonly FrmTahsilatListesi frmMainWindows;
+        private readonly FrmTahsilatListesi frmTahsilatListesi;
 
         /// <summary>
         /// Builds the menu first, then opens the collections list as the first tab.
@@ -15,11 +15,11 @@ namespace BraroRix
             InitializeComponent();
             // This must come after InitializeComponent, which sets IsMdiContainer. Assigning
             // MdiParent to a form that is not yet an MDI container throws.
-            frmMainWindows = new FrmTahsilatListesi();
+            frmTahsilatListesi = new FrmTahsilatListesi();
             // documentManager1 is attached to this form, so any MDI child shown here appears as a
             // tab in tabbedView1.
-            frmMainWindows.MdiParent = this;
-            frmMainWindows.Show();
+            frmTahsilatListesi.MdiParent = this;
+            frmTahsilatListesi.Show();
         }
 
         private void btnOgrenciEkle_Click(object sender, EventArgs e)
@@ -96,7 +96,7 @@ namespace BraroRix
             wind.Show();
         }
 
-        private void peToolStripMenuItem_Click(object sender, EventArgs e)
+        private void personelİşlemleriToolStripMenuItem_Click(object sender, EventArgs e)
         {
             FrmPersonel wind = new FrmPersonel(0);
             wind.MdiParent = this;

@@ -117,9 +117,7 @@ namespace BraroRix
             string path = Application.StartupPath + @"\Elmar.ico";
             if (File.Exists(path))
             {
-
-                System.Drawing.Icon ıcon = new System.Drawing.Icon(path);
-                return ıcon;
+                return new System.Drawing.Icon(path);
             }
             else
             {
