@@ -635,7 +635,7 @@ namespace BraroRix
 
             public static List<BankaKrediKart> GetListBankaKrediKart()
             {
-                List<BankaKrediKart> bankaList = new List<BankaKrediKart>();
+                List<BankaKrediKart> krediKartList = new List<BankaKrediKart>();
 
                 using (DataManager.DbManager dbManager = new DataManager.DbManager(Sessions.ConnectionString))
                 {
@@ -653,16 +653,16 @@ namespace BraroRix
                         kk.KullaniciID = Utility.ToInt32(dataReader["KullaniciID"]);
                         kk.SonOdemeGunu = Utility.ToByte(dataReader["SonOdemeGunu"]);
                         kk.FirmaID = Utility.ToInt32(dataReader["FirmaID"]);
-                        bankaList.Add(kk);
+                        krediKartList.Add(kk);
                     }
 
-                    return bankaList;
+                    return krediKartList;
                 }
             }
 
             public static List<BankaPosHesap> GetListBankaPosHesabi()
             {
-                List<BankaPosHesap> bankaHesaplari = new List<BankaPosHesap>();
+                List<BankaPosHesap> posHesaplari = new List<BankaPosHesap>();
 
                 using (DataManager.DbManager dbManager = new DataManager.DbManager(Sessions.ConnectionString))
                 {
@@ -681,10 +681,10 @@ namespace BraroRix
                         posHesabi.ListBankaPosTaksit = GetListPosTaksit(Utility.ToInt32(dataReader["PosID"]));
                         posHesabi.PosID = Utility.ToInt32(dataReader["PosID"]);
                         posHesabi.FirmaID = Utility.ToInt32(dataReader["FirmaID"]);
-                        bankaHesaplari.Add(posHesabi);
+                        posHesaplari.Add(posHesabi);
                     }
 
-                    return bankaHesaplari;
+                    return posHesaplari;
                 }
             }
 
@@ -803,7 +803,7 @@ namespace BraroRix
 
             internal static List<Varlik> GetListEntity(int entityGroupID)
             {
-                List<Varlik> odemeTurList = new List<Varlik>();
+                List<Varlik> varlikList = new List<Varlik>();
 
                 using (DataManager.DbManager dbManager = new DataManager.DbManager(Sessions.ConnectionString))
                 {
@@ -813,14 +813,14 @@ namespace BraroRix
 
                     while (dataReader.Read())
                     {
-                        Varlik odemeTur = new Varlik();
-                        odemeTur.Adi = dataReader["Adi"].ToString();
-                        odemeTur.GrupID = Utility.ToInt32(dataReader["GrupID"]);
-                        odemeTur.VarlikID = Utility.ToInt32(dataReader["VarlikID"]);
-                        odemeTurList.Add(odemeTur);
+                        Varlik varlik = new Varlik();
+                        varlik.Adi = dataReader["Adi"].ToString();
+                        varlik.GrupID = Utility.ToInt32(dataReader["GrupID"]);
+                        varlik.VarlikID = Utility.ToInt32(dataReader["VarlikID"]);
+                        varlikList.Add(varlik);
                     }
 
-                    return odemeTurList;
+                    return varlikList;
                 }
             }
 
